@@ -1,0 +1,13 @@
+/*
+ * Runs a delegate that receives an access token string and returns its result.
+ */
+using System;
+using System.Threading.Tasks;
+
+namespace ObdeNo.Core
+{
+    public interface IEnsureAuthorizationService
+    {
+        Task<TResult> TryCallRequiringAuhorization<TResult>(Func<string, Task<TResult>> callRequiringAccessToken);
+    }
+}

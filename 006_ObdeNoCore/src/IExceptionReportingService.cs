@@ -1,0 +1,17 @@
+/*
+ * Contract for logging exceptions with caller details and optionally alerting the user.
+ * ReportException does not wait for the alert, while ReportExceptionAsync completes once the
+ * alert's callback runs.
+ */
+using System;
+using System.Runtime.CompilerServices;
+using System.Threading.Tasks;
+
+namespace ObdeNo.Core
+{
+    public interface IExceptionReportingService
+    {
+        void ReportException(Exception exception, bool showAsAlert = true, [CallerMemberName]string memberName = "", [CallerFilePath]string sourceFilePath = "", [CallerLineNumber]int sourceLineNumber = 0);
+        Task ReportExceptionAsync(Exception exception, bool showAsAlert = true, [CallerMemberName]string memberName = "", [CallerFilePath]string sourceFilePath = "", [CallerLineNumber]int sourceLineNumber = 0);
+    }
+}

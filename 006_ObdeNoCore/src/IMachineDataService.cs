@@ -1,0 +1,14 @@
+/*
+ * Loads and saves the whole stored machine list, one call each.
+ */
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace ObdeNo.Core
+{
+    public interface IMachineDataService
+    {
+        Task<IList<Machine>> ReadMachines();
+        Task SaveMachines(IList<Machine> machines);
+    }
+}

@@ -1,0 +1,15 @@
+#pragma warning disable 1591
+
+namespace ObdeNo.UI.Droid
+{
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute ("Xamarin.Android.Build.Tasks", "12.2.0.155")]
+	public partial class Resource
+	{
+		static Resource()
+		{
+			global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+		}
+	}
+}
+
+#pragma warning restore 1591
