@@ -9,6 +9,6 @@ namespace QuasaDex.Misc.Core
         /// Identifies the OS family, separate from the device form factor.
         /// </summary>
         iOS,
-        Droid
+        Android
     }
 }

@@ -7,7 +7,7 @@ namespace ObdeNo.Core
     {
         Unknown,
         Loading,
-        Loaded,
+        HasContent,
         NoContent
     }
 }

@@ -34,5 +34,13 @@ namespace ObdeNo.Core
 		{
 			return dateTime.ToUniversalTime().ToString(Iso8601Format, CultureInfo.InvariantCulture);
 		}
+
+		/// <summary>
+		/// Reads a string written by <see cref="ToIso8601StringInUtc"/> back as a UTC value.
+		/// </summary>
+		public static DateTime ToDateTimeFromIso8601String(this string dateTimeString)
+		{
+			return DateTime.ParseExact(dateTimeString, Iso8601Format, CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal);
+		}
 	}
 }

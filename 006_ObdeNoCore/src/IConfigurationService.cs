@@ -1,8 +1,11 @@
 /*
  * Describes the app's configuration: the build variant, whether exception alerts show developer
  * text, an API key, account names, and the OpenID Connect client settings used for sign-in.
+ * Exposes read-only settings: the build configuration, a flag for debug text in exception alerts,
+ * an API key, anonymous and global user credentials, and the OpenID Connect client settings.
  */
 using IdentityModel.OidcClient;
+using ObdeNo.Core;
 
 namespace ObdeNo.Core
 {
@@ -27,6 +30,9 @@ namespace ObdeNo.Core
         string WelvaliaClientSecret { get; }
         string WelvaliaScope { get; }
         string WelvaliaRedirectUri { get; }
+        /// <summary>
+        /// Uses the OidcClient enum that sets how the authorize response reaches the redirect URI.
+        /// </summary>
         OidcClientOptions.AuthorizeResponseMode WelvaliaResponseMode { get; }
     }
 }

@@ -1,5 +1,6 @@
 /*
  * Hands objects between parts of the app in memory, by string key.
+ * Stores objects under string keys and reads them back typed, optionally removing them.
  */
 namespace ObdeNo.Core
 {

@@ -1,5 +1,6 @@
 /*
  * Reads and writes whole lists to named files, asynchronously.
+ * Reads and saves lists of any element type under a file name, asynchronously.
  */
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -1,5 +1,6 @@
 /*
  * Loads and saves the whole stored machine list, one call each.
+ * Persists the machine list and reads it back, both asynchronously.
  */
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -1,5 +1,7 @@
 /*
  * Token and expiry properties for the signed-in session, kept in secure storage.
+ * Holds the access, refresh and identity tokens and the access token's expiry time, all readable
+ * and writable.
  */
 using System;
 

@@ -1,8 +1,11 @@
 /*
  * Navigation entry points for usage scenarios, internal links, machine and product-group selection
  * and the symbol scanner.
+ * Opens internal links and shows a user scenario, product group selection or the symbol scanner,
+ * each asynchronously.
  */
 using System.Threading.Tasks;
+using ObdeNo.Core;
 
 namespace ObdeNo.Core
 {

@@ -1,7 +1,9 @@
 /*
  * Shares one list of usage scenarios through a settable property.
+ * Holds the current list of user scenarios, readable and replaceable.
  */
 using System.Collections.Generic;
+using ObdeNo.Core;
 
 namespace ObdeNo.Core
 {

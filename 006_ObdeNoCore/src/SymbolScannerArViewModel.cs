@@ -16,6 +16,7 @@ using MvvmCross.Core.ViewModels;
 using QuasaDex.Resources.Core;
 using QuasaDex.Misc.Core.Alerts;
 using MvvmCross.Platform;
+using QuasaDex.Misc.Core;
 using QuasaDex.Misc.Core.Device;
 using QuasaDex.Network.Core.Reachability;
 using MvvmCross.Plugins.Messenger;

@@ -83,7 +83,7 @@ namespace ObdeNo.Core
         private async Task TryInvokeWithCameraPermission(System.Action callback)
         {
             var permissionStatus = await _permissionService.RequestPermission(NMPermission.Camera);
-            if (permissionStatus == NMPermissionStatus.Authorized)
+            if (permissionStatus == NMPermissionStatus.Granted)
             {
                 callback.Invoke();
             }

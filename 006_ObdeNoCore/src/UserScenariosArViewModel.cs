@@ -661,7 +661,7 @@ namespace ObdeNo.Core
                 _exceptionReportingService.ReportException(ex, false);
 
                 var alertResult = await _alertService.ShowConfirmationAlertAsync(NMResources.GetString("UserScenariosArViewModelLoadingTrackingFileFailedAlertTitle"), NMResources.GetString("UserScenariosArViewModelLoadingTrackingFileFailedAlertMessage"), NMResources.GetString("UserScenariosArViewModelLoadingTrackingFileFailedAlertConfirmOption"), NMResources.GetString("UserScenariosArViewModelLoadingTrackingFileFailedAlertDeclineOption"));
-                if (alertResult == NMConfirmationAlertResult.Positive)
+                if (alertResult == NMConfirmationAlertResult.Confirmed)
                 {
                     // Confirming retries the same URL recursively, with no limit on the number of
                     // attempts. Declining closes the view model, and the method then returns null.

@@ -80,3 +80,20 @@ namespace MvvmCross.Platform.UI
         public override string ToString() => $"#{A:X2}{R:X2}{G:X2}{B:X2}";
     }
 }
+
+// Namespaces of MvvmCross that some files import without using a member from them;
+// a namespace only exists in an assembly when it holds a type.
+namespace MvvmCross.Platform.Platform
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace MvvmCross.Platform.Converters
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace MvvmCross.Core.Navigation
+{
+    internal static class NamespaceMarker { }
+}

@@ -1,0 +1,7 @@
+namespace ObdeNo.Core
+{
+    public enum AppBuildConfig
+    {
+        Develop
+    }
+}

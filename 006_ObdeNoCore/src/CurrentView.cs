@@ -1,0 +1,15 @@
+/*
+ * What the user scenario screen shows: the intro, the scanner instructions, the code scanner, the
+ * AR scene, or the end of the scenario.
+ */
+namespace ObdeNo.Core
+{
+    public enum CurrentView
+    {
+        Intro,
+        QrScannerInstructions,
+        QrScanner,
+        Wikitude,
+        Finished
+    }
+}

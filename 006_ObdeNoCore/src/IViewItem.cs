@@ -1,0 +1,10 @@
+namespace ObdeNo.Core
+{
+    public interface IViewItem
+    {
+    }
+}
+
+namespace ObdeNo.Core.Classes.ViewItems
+{
+}

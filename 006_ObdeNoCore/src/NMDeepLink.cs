@@ -1,0 +1,6 @@
+namespace ObdeNo.Core
+{
+    public class NMDeepLink
+    {
+    }
+}
