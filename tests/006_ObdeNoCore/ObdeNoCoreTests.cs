@@ -1,0 +1,162 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using MvvmCross.Platform;
+using ObdeNo.Core;
+using Xunit;
+
+namespace Tests.ObdeNoCore
+{
+    public class ObdeNoCoreTests
+    {
+        [Fact]
+        public async Task LoginLoadsTheUsersMachinesAndSelectsTheFirst()
+        {
+            Platform.Start();
+            var machines = Mvx.Resolve<IMachinesProcessService>();
+            await machines.UpdateMachines();
+            Assert.Null(machines.GetSelectedMachine());
+
+            await Platform.Login();
+            Assert.Equal("user", Mvx.Resolve<IAuthorizationProcessService>().CurrentLoggedInName);
+            await machines.UpdateMachines();
+            Assert.Equal(new[] { "M-1001", "M-2001" }, (await machines.GetAllMachines()).Select(m => m.LiUID));
+            Assert.Equal("M-1001", machines.GetSelectedMachineId());
+            Assert.Equal(2, (await Mvx.Resolve<IMachineDataService>().ReadMachines()).Count);
+        }
+
+        [Fact]
+        public async Task SymbolsOfTheSelectedMachineAndTheirInfoComeFromTheBackend()
+        {
+            Platform.Start();
+            await Platform.Login();
+            await Mvx.Resolve<IMachinesProcessService>().UpdateMachines();
+            var symbols = Mvx.Resolve<ISymbolProcessService>();
+            await symbols.UpdateSymbols();
+            Assert.Equal("S-OIL", Assert.Single(await symbols.GetAllSymbolsAsync()).Id);
+
+            var info = await Mvx.Resolve<ISymbolInfoProcessService>().GetSymbolInfo("M-1001", "S-OIL");
+            Assert.Equal("Checking the engine oil", Assert.Single(info.Links).Title);
+            await Assert.ThrowsAnyAsync<Exception>(() => Mvx.Resolve<ISymbolInfoProcessService>().GetSymbolInfo("M-1001", "S-NONE"));
+        }
+
+        [Fact]
+        public async Task TriggerIsSentOnlyForAKnownMachineOfASignedInUser()
+        {
+            Platform.Start();
+            var triggers = Mvx.Resolve<ITriggerBackendService>();
+            await Assert.ThrowsAsync<WelvaliaLoginCanceledException>(() => triggers.SendTriggerForLiUid("M-1001"));
+            await Platform.Login();
+            Assert.True(await triggers.SendTriggerForLiUid("M-1001"));
+            await Assert.ThrowsAsync<TrackingBackendException>(() => triggers.SendTriggerForLiUid("M-9999"));
+        }
+
+        [Fact]
+        public async Task UserScenariosOfAMachineLeadToActivitiesAndTrackingFiles()
+        {
+            Platform.Start();
+            await Platform.Login();
+            var scenarios = Mvx.Resolve<IUserScenariosProcessService>();
+            Assert.Equal(2, (await scenarios.GetAllUserScenariosAsync(null)).Count);
+            var scenario = (await scenarios.GetAllUserScenariosAsync("M-1001")).Single(s => s.MachineSpecific);
+
+            var activities = await scenarios.GetUserScenarioActivitiesAsync("M-1001", scenario.Iri);
+            Assert.Equal(new[] { UserScenarioActivityType.QrCode, UserScenarioActivityType.Ar }, activities.Select(a => a.Type));
+            var path = await scenarios.GetTrackingFilePathAfterDownloading(activities[1].TrackingFiles[0], "scenario");
+            Assert.Equal(10, new System.IO.FileInfo(path).Length);
+        }
+
+        [Fact]
+        public async Task ProductGroupSelectionIsKeptInThePreferences()
+        {
+            Platform.Start();
+            var groups = Mvx.Resolve<IProductGroupsProcessService>();
+            await groups.UpdateProductGroups();
+            Assert.Equal(new[] { "Loaders", "Excavators" }, (await groups.GetAllProductGroups()).Select(g => g.Name));
+            Mvx.Resolve<IUserPreferencesService>().SelectedProductGroupId = "PG-2";
+            Assert.Equal("Excavators", groups.GetSelectedProductGroup().Name);
+            groups.ResetProductGroupSelection();
+            Assert.Null(groups.GetSelectedProductGroup());
+        }
+
+        [Fact]
+        public async Task PreferencesDataContainerAndJsonFilesKeepWhatIsStored()
+        {
+            Platform.Start();
+            var preferences = Mvx.Resolve<IUserPreferencesService>();
+            Assert.False(preferences.IsFirstLaunch);
+            preferences.FavoriteMachineIds = new HashSet<string> { "M-1", "M-1", "M-2" };
+            Assert.Equal(2, preferences.FavoriteMachineIds.Count);
+
+            var container = Mvx.Resolve<IDataContainerService>();
+            container.SaveData("key", 42);
+            Assert.True(container.TryGetData("key", true, out int value));
+            Assert.Equal(42, value);
+            Assert.False(container.TryGetData("key", false, out value));
+
+            var files = Mvx.Resolve<IFileService>();
+            await files.SaveList<string>(new List<string> { "a", "b" }, "list.json");
+            Assert.Equal(new[] { "a", "b" }, await files.ReadList<string>("list.json"));
+        }
+
+        [Fact]
+        public async Task AnExpiringTokenIsRefreshedAndARejectedRefreshEndsTheSession()
+        {
+            Platform.Start();
+            await Platform.Login();
+            var data = Mvx.Resolve<IAuthorizationDataService>();
+            var login = data.AuthInfo;
+            var storage = Mvx.Resolve<ISecureDataStorageService>();
+            Assert.Equal(login.AccessToken, storage.AccessToken);
+
+            data.AuthInfo = new AuthorizationInfo(login.AccessToken, login.RefreshToken, login.IdentityToken, DateTime.Now.AddMinutes(10));
+            Assert.True(await Mvx.Resolve<ITriggerBackendService>().SendTriggerForLiUid("M-1001"));
+            Assert.NotEqual(login.RefreshToken, storage.RefreshToken);
+
+            data.AuthInfo = new AuthorizationInfo(login.AccessToken, login.RefreshToken, login.IdentityToken, DateTime.Now.AddMinutes(10));
+            await Assert.ThrowsAsync<WelvaliaSessionExpiredException>(() => Mvx.Resolve<IAuthorizationProcessService>().RefreshAccessToken());
+            Assert.False(Mvx.Resolve<IAuthorizationProcessService>().IsAuthorized);
+        }
+
+        [Fact]
+        public void ReportedExceptionsAreShownWithTheDeveloperMessageInDevelopBuilds()
+        {
+            Platform.Start();
+            Mvx.Resolve<IExceptionReportingService>().ReportException(new InvalidOperationException("broken"));
+            Assert.Contains("broken", Assert.Single(Platform.Alerts));
+        }
+
+        [Fact]
+        public async Task ADamageReportIsSavedForTheSelectedMachineAndSent()
+        {
+            Platform.Start();
+            await Platform.Login();
+            await Mvx.Resolve<IMachinesProcessService>().UpdateMachines();
+            var reports = Mvx.Resolve<IDamageReportProcessService>();
+            var report = new DamageReport { Description = "Cracked window" };
+            await reports.SaveDamageReport(report);
+            Assert.Equal("M-1001", Assert.Single(await reports.GetDamageReports()).LiUID);
+
+            await reports.SendDamageReport(report, new CancellationTokenSource());
+            report.LiUID = "M-9999";
+            await Assert.ThrowsAsync<DamageReportBackendException>(() => reports.SendDamageReport(report, new CancellationTokenSource()));
+        }
+
+        [Fact]
+        public async Task AppInfoAndNewsComeFromTheServiceAndTheInfoFallsBackToTheResource()
+        {
+            Platform.Start();
+            var appInfo = Mvx.Resolve<IAppInfoProcessService>();
+            Assert.Equal("+49 000 000", (await appInfo.GetAppInfo()).App.Phone);
+            var news = await appInfo.GetAppNews("en", 1, 5);
+            Assert.Equal(2, news.TotalRecordCount);
+            Assert.Equal("Damage reports", Assert.Single(news.Response).Title);
+
+            Platform.Start();
+            StringConstants.AppInfoUrl = Platform.BackendUrl + "/missing";
+            Assert.Empty((await Mvx.Resolve<IAppInfoProcessService>().GetAppInfo()).App.Phone);
+        }
+    }
+}
