@@ -10,6 +10,7 @@ namespace ObdeNo.Core
         QrScannerInstructions,
         QrScanner,
         Wikitude,
+        AR = Wikitude,
         Finished
     }
 }

@@ -560,6 +560,7 @@ namespace ObdeNo.Core
                 // IsComplete hides the info panel through its setter. Title and Description are
                 // not updated on this path.
                 IsComplete = true;
+                View = CurrentView.Finished;
                 IsLoading = false;
             }
             else if (_userScenarioManager.Type == UserScenarioActivityType.QrCode)
