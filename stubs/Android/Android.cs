@@ -1,0 +1,129 @@
+/*
+ * Plain stand-in for Mono.Android (no device): the members that 008 and its platform code call,
+ * so that their own logic runs on a desktop .NET host.
+ */
+using System;
+using Newtonsoft.Json.Linq;
+
+namespace Android.Runtime
+{
+    /// <summary>On a device this refreshes library resource ids; here the ids are final already.</summary>
+    public static class ResourceIdManager
+    {
+        public static void UpdateIdValues() { }
+    }
+
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
+    public sealed class RegisterAttribute : Attribute
+    {
+        public RegisterAttribute(string name) { Name = name; }
+        public string Name { get; }
+    }
+}
+
+namespace Android.Content
+{
+    public class Context { }
+}
+
+namespace Android.Util
+{
+    public interface IAttributeSet { }
+
+    public class Size
+    {
+        public Size(int width, int height) { Width = width; Height = height; }
+        public int Width { get; }
+        public int Height { get; }
+        public override string ToString() => Width + "x" + Height;
+    }
+}
+
+namespace Android.Views
+{
+    using Android.Content;
+    using Android.Util;
+
+    public enum MeasureSpecMode { Unspecified = 0, Exactly = 1073741824, AtMost = -2147483648 }
+
+    public static class MeasureSpec
+    {
+        private const int ModeMask = 3 << 30;
+        public static int MakeMeasureSpec(int size, MeasureSpecMode mode) => (size & ~ModeMask) | ((int)mode & ModeMask);
+        public static int GetSize(int measureSpec) => measureSpec & ~ModeMask;
+        public static MeasureSpecMode GetMode(int measureSpec) => (MeasureSpecMode)(measureSpec & ModeMask);
+    }
+
+    public class View
+    {
+        public View(Context context) : this(context, null, 0) { }
+        public View(Context context, IAttributeSet attrs) : this(context, attrs, 0) { }
+        public View(Context context, IAttributeSet attrs, int defStyle) { Context = context; }
+
+        public Context Context { get; }
+        public int MeasuredWidth { get; private set; }
+        public int MeasuredHeight { get; private set; }
+
+        public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
+
+        /// <summary>Takes the size each spec gives, as a view without content does.</summary>
+        protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+            => SetMeasuredDimension(MeasureSpec.GetSize(widthMeasureSpec), MeasureSpec.GetSize(heightMeasureSpec));
+
+        protected void SetMeasuredDimension(int measuredWidth, int measuredHeight)
+        {
+            MeasuredWidth = measuredWidth;
+            MeasuredHeight = measuredHeight;
+        }
+    }
+
+    public class ViewGroup : View
+    {
+        public ViewGroup(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
+    }
+}
+
+namespace Android.Widget
+{
+    using Android.Content;
+    using Android.Util;
+    using Android.Views;
+
+    public class LinearLayout : ViewGroup
+    {
+        public LinearLayout(Context context) : base(context, null, 0) { }
+        public LinearLayout(Context context, IAttributeSet attrs) : base(context, attrs, 0) { }
+        public LinearLayout(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
+    }
+}
+
+namespace Org.Json
+{
+    public class JSONException : Exception
+    {
+        public JSONException(string message) : base(message) { }
+    }
+
+    /// <summary>A JSON object parsed for real, handed on to Json.NET.</summary>
+    public class JSONObject
+    {
+        private readonly JObject _object;
+
+        public JSONObject(string json)
+        {
+            try { _object = JObject.Parse(json); }
+            catch (Newtonsoft.Json.JsonException e) { throw new JSONException(e.Message); }
+        }
+
+        public bool Has(string name) => _object.ContainsKey(name);
+
+        public string GetString(string name)
+        {
+            if (!_object.TryGetValue(name, out var value) || value.Type == JTokenType.Null)
+                throw new JSONException("No value for " + name);
+            return value.Type == JTokenType.String ? (string)value : value.ToString(Newtonsoft.Json.Formatting.None);
+        }
+
+        public override string ToString() => _object.ToString(Newtonsoft.Json.Formatting.None);
+    }
+}
