@@ -51,7 +51,6 @@ namespace Android.Views
         private const int ModeMask = 3 << 30;
         public static int MakeMeasureSpec(int size, MeasureSpecMode mode) => (size & ~ModeMask) | ((int)mode & ModeMask);
         public static int GetSize(int measureSpec) => measureSpec & ~ModeMask;
-        public static MeasureSpecMode GetMode(int measureSpec) => (MeasureSpecMode)(measureSpec & ModeMask);
     }
 
     public class View
