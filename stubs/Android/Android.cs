@@ -26,6 +26,99 @@ namespace Android.Content
     public class Context { }
 }
 
+namespace Android.OS
+{
+    /// <summary>Saved instance state; the host never restores one.</summary>
+    public class Bundle { }
+}
+
+namespace Android.App
+{
+    using Android.Content;
+    using Android.OS;
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ActivityAttribute : Attribute
+    {
+        public string Label { get; set; }
+        public bool MainLauncher { get; set; }
+        public bool NoHistory { get; set; }
+        public string Theme { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ApplicationAttribute : Attribute { }
+
+    public class Application : Context
+    {
+        public interface IActivityLifecycleCallbacks
+        {
+            void OnActivityCreated(Activity activity, Bundle savedInstanceState);
+            void OnActivityStarted(Activity activity);
+            void OnActivityResumed(Activity activity);
+            void OnActivityPaused(Activity activity);
+            void OnActivityStopped(Activity activity);
+            void OnActivitySaveInstanceState(Activity activity, Bundle outState);
+            void OnActivityDestroyed(Activity activity);
+        }
+
+        internal readonly System.Collections.Generic.List<IActivityLifecycleCallbacks> Callbacks = new System.Collections.Generic.List<IActivityLifecycleCallbacks>();
+
+        public virtual void OnCreate() { }
+
+        public void RegisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) => Callbacks.Add(callback);
+    }
+
+    public class Activity : Context
+    {
+        public Application Application { get; internal set; }
+        public Context ApplicationContext => Application;
+        public bool IsFinishing { get; private set; }
+
+        protected virtual void OnCreate(Bundle savedInstanceState) => Each(c => c.OnActivityCreated(this, savedInstanceState));
+        protected virtual void OnStart() => Each(c => c.OnActivityStarted(this));
+        protected virtual void OnResume() => Each(c => c.OnActivityResumed(this));
+        protected virtual void OnPause() => Each(c => c.OnActivityPaused(this));
+        protected virtual void OnStop() => Each(c => c.OnActivityStopped(this));
+        protected virtual void OnDestroy() => Each(c => c.OnActivityDestroyed(this));
+        public virtual void Finish() => IsFinishing = true;
+
+        private void Each(Action<Application.IActivityLifecycleCallbacks> call) => Application?.Callbacks.ForEach(call);
+
+        internal void PerformCreate(Bundle state) => OnCreate(state);
+        internal void PerformStart() => OnStart();
+        internal void PerformResume() => OnResume();
+        internal void PerformPause() => OnPause();
+        internal void PerformStop() => OnStop();
+        internal void PerformDestroy() => OnDestroy();
+    }
+
+    /// <summary>What the system does to an application and its activities; the host calls it in place of a device.</summary>
+    public class Instrumentation
+    {
+        public Application NewApplication(Type applicationType)
+        {
+            var application = (Application)Activator.CreateInstance(applicationType);
+            application.OnCreate();
+            return application;
+        }
+
+        public Activity NewActivity(Type activityType, Application application)
+        {
+            var activity = (Activity)Activator.CreateInstance(activityType);
+            activity.Application = application;
+            return activity;
+        }
+
+        public void CallActivityOnCreate(Activity activity, Bundle icicle) => activity.PerformCreate(icicle);
+        public void CallActivityOnStart(Activity activity) => activity.PerformStart();
+        public void CallActivityOnResume(Activity activity) => activity.PerformResume();
+        public void CallActivityOnPause(Activity activity) => activity.PerformPause();
+        public void CallActivityOnStop(Activity activity) => activity.PerformStop();
+        public void CallActivityOnDestroy(Activity activity) => activity.PerformDestroy();
+    }
+}
+
 namespace Android.Util
 {
     public interface IAttributeSet { }

@@ -1,16 +1,61 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using Android.App;
 using Android.Content;
 using Android.Util;
 using Android.Views;
+using MvvmCross.Core.ViewModels;
+using MvvmCross.Platform;
+using MvvmCross.Plugins.Messenger;
+using ObdeNo.Core;
 using ObdeNo.UI.Droid;
 using ObdeNo.UI.Droid.Classes.Widget;
 using Org.Json;
+using QuasaDex.Core.Core;
 using Xunit;
 
 namespace Tests.ObdeNoUIDroid
 {
     public class ObdeNoUIDroidTests
     {
+        private class RecordingPresenter : IMvxViewDispatcher
+        {
+            public readonly List<string> Shown = new List<string>();
+            public bool ShowViewModel(MvxViewModelRequest request)
+            {
+                Shown.Add(request.ViewModelType.Name);
+                MvxViewModelLoader.LoadViewModel(request);
+                return true;
+            }
+            public bool ChangePresentation(MvxPresentationHint hint) => true;
+        }
+
+        [Fact]
+        public void LauncherRunsSetupShowsTheDashboardAndReportsBackgroundAndForeground()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "obdeno-tests", Guid.NewGuid().ToString("N")));
+            Mvx.ClearAll();
+            var presenter = new RecordingPresenter();
+            Mvx.RegisterSingleton<IMvxViewDispatcher>(presenter);
+            var instrumentation = new Instrumentation();
+            var application = instrumentation.NewApplication(typeof(MainApplication));
+            var splash = instrumentation.NewActivity(typeof(SplashScreen), application);
+            instrumentation.CallActivityOnCreate(splash, null);
+            instrumentation.CallActivityOnStart(splash);
+            instrumentation.CallActivityOnResume(splash);
+            Assert.Equal(new[] { "RootViewModel", "DashboardViewModel" }, presenter.Shown);
+            Assert.False(Mvx.Resolve<IUserPreferencesService>().IsFirstLaunch);
+
+            var lifecycle = new List<string>();
+            var messenger = Mvx.Resolve<IMvxMessenger>();
+            var tokens = new[] { messenger.Subscribe<NMAppDidEnterBackgroundMessage>(m => lifecycle.Add("background")),
+                messenger.Subscribe<NMAppWillEnterForegroundMessage>(m => lifecycle.Add("foreground")) };
+            instrumentation.CallActivityOnStop(splash);
+            instrumentation.CallActivityOnStart(splash);
+            Assert.Equal(new[] { "background", "foreground" }, lifecycle);
+        }
+
         [Fact]
         public void ProductGroupCellIsMeasuredSquareFromItsWidth()
         {

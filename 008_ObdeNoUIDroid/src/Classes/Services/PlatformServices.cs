@@ -1,0 +1,215 @@
+/*
+ * The Android side of the QuasaDex and core services that Setup registers: device, network, locale,
+ * strings, preferences, alerts, sign-in browser, files and HTTP. Preferences are kept as JSON files
+ * in the app's own folder; alerts are written to the log, as there is no screen to show them on.
+ */
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Net.NetworkInformation;
+using System.Threading;
+using System.Threading.Tasks;
+using IdentityModel.OidcClient.Browser;
+using MvvmCross.Platform;
+using MvvmCross.Plugins.File;
+using Newtonsoft.Json;
+using ObdeNo.Core;
+using QuasaDex.Core.Core;
+using QuasaDex.Data.Core.UserPreferences;
+using QuasaDex.Misc.Core;
+using QuasaDex.Misc.Core.Alerts;
+using QuasaDex.Misc.Core.App;
+using QuasaDex.Misc.Core.Device;
+using QuasaDex.Network.Core;
+using QuasaDex.Network.Core.Http;
+using QuasaDex.Network.Core.Reachability;
+using QuasaDex.Resources.Core.I18n;
+using QuasaDex.Security.Core.SecureStorage;
+
+namespace ObdeNo.UI.Droid.Classes.Services
+{
+    public class DroidDeviceInfoService : INMDeviceInfoService
+    {
+        public NMPlatform Platform => NMPlatform.Android;
+        public NMFormFactor FormFactor => NMFormFactor.Phone;
+        public string Model => Environment.MachineName;
+        public string ModelManufacturerName => Environment.MachineName;
+        public string OS => "Android";
+        public string OSName => Environment.OSVersion.Platform.ToString();
+        public string OSVersion => Environment.OSVersion.VersionString;
+    }
+
+    /// <summary>Seeds the state from the network interfaces and follows their availability changes.</summary>
+    public class DroidReachabilityService : AbstractNMReachabilityService
+    {
+        public DroidReachabilityService()
+        {
+            IsConnected = NetworkInterface.GetIsNetworkAvailable();
+            ConnectedNetworkType = IsConnected ? NMConnectedNetworkType.Wifi : NMConnectedNetworkType.None;
+            IsStarted = true;
+            NetworkChange.NetworkAvailabilityChanged += (sender, e) =>
+            {
+                IsConnected = e.IsAvailable;
+                ConnectedNetworkType = e.IsAvailable ? NMConnectedNetworkType.Wifi : NMConnectedNetworkType.None;
+            };
+        }
+
+        public override Task<bool> IsInternetConnectionAvailableAsync() => Task.FromResult(IsConnected);
+
+        public override Task<NMConnectedNetworkType> GetConnectedNetworkTypeAsync() => Task.FromResult(ConnectedNetworkType);
+    }
+
+    public class DroidLocaleService : INMLocaleService
+    {
+        public string LanguageCode => CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
+        public string CountryCode => new RegionInfo(CultureInfo.CurrentCulture.Name.Length > 0 ? CultureInfo.CurrentCulture.Name : "en-US").TwoLetterISORegionName;
+    }
+
+    /// <summary>No string table ships with the app, so a key stands for its own text.</summary>
+    public class DroidStringsService : INMStringsService
+    {
+        public string PreferredLanguage { get; set; } = CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
+        public string GetString(string key) => key;
+    }
+
+    /// <summary>A preferences file: string values by key, written through on every change.</summary>
+    public class PreferencesFile
+    {
+        private readonly string _path;
+        private readonly Dictionary<string, string> _values;
+
+        public PreferencesFile(string name)
+        {
+            var fileStore = Mvx.Resolve<IMvxFileStore>();
+            fileStore.EnsureFolderExists("shared_prefs");
+            _path = fileStore.NativePath(Path.Combine("shared_prefs", name + ".json"));
+            _values = File.Exists(_path) ? JsonConvert.DeserializeObject<Dictionary<string, string>>(File.ReadAllText(_path)) : new Dictionary<string, string>();
+        }
+
+        public string Get(string key) { lock (_values) return _values.TryGetValue(key, out var value) ? value : null; }
+
+        public void Put(string key, string value)
+        {
+            lock (_values)
+            {
+                if (value == null) _values.Remove(key); else _values[key] = value;
+                File.WriteAllText(_path, JsonConvert.SerializeObject(_values));
+            }
+        }
+    }
+
+    public class DroidUserPreferencesService : INMUserPreferencesService
+    {
+        private readonly PreferencesFile _file = new PreferencesFile("user_preferences");
+        public string GetString(string key) => _file.Get(key);
+        public void PutString(string key, string value) => _file.Put(key, value);
+        public bool GetBool(string key, bool defaultValue) => _file.Get(key) is string value ? bool.Parse(value) : defaultValue;
+        public void PutBool(string key, bool value) => _file.Put(key, value.ToString());
+        public IList<T> GetList<T>(string key, IList<T> defaultValue) => _file.Get(key) is string value ? JsonConvert.DeserializeObject<List<T>>(value) : defaultValue;
+        public void PutList<T>(string key, IList<T> value) => _file.Put(key, JsonConvert.SerializeObject(value));
+    }
+
+    public class DroidSecureUserPreferencesService : AbstractNMSecureUserPreferencesService
+    {
+        private readonly PreferencesFile _file = new PreferencesFile("secure_preferences");
+        public override string GetString(string key) => _file.Get(key);
+        public override void PutString(string key, string value) => _file.Put(key, value);
+        public override void Remove(string key) => _file.Put(key, null);
+    }
+
+    public class DroidConfigurationService : AbstractConfigurationService
+    {
+        public override AppBuildConfig BuildConfig => AppBuildConfig.Develop;
+    }
+
+    public class DroidAppInfoService : AbstractNMAppInfoService
+    {
+        public override string AppId => typeof(DroidAppInfoService).Assembly.GetName().Name;
+        public override string CurrentVersionName => typeof(DroidAppInfoService).Assembly.GetName().Version.ToString(3);
+        public override string CurrentVersionCode => typeof(DroidAppInfoService).Assembly.GetName().Version.Revision.ToString();
+    }
+
+    public class DroidHttpClientFactory : INMDefaultHttpClientFactory
+    {
+        public HttpClient CreateHttpClient(NMWebProxy webProxy = null)
+            => webProxy == null ? new HttpClient() : new HttpClient(new HttpClientHandler { Proxy = new WebProxy(webProxy.Host, webProxy.Port), UseProxy = true });
+    }
+
+    /// <summary>
+    /// The sign-in browser. With no browser on the host it follows the authority's redirect itself,
+    /// as the browser would once the user has signed in, and hands back the callback address.
+    /// </summary>
+    public class DroidOidcBrowserService : IOidcBrowserService, IBrowser
+    {
+        private readonly HttpClient _client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
+        private CancellationTokenSource _attempt;
+
+        public IBrowser GetBrowser() => this;
+
+        public void CancelCurrentLoginAttempt() => _attempt?.Cancel();
+
+        public async Task<BrowserResult> InvokeAsync(BrowserOptions options, CancellationToken cancellationToken = default)
+        {
+            _attempt = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken);
+            try
+            {
+                using var response = await _client.GetAsync(options.StartUrl, _attempt.Token);
+                return new BrowserResult { ResultType = BrowserResultType.Success, Response = response.Headers.Location?.ToString() };
+            }
+            catch (OperationCanceledException)
+            {
+                return new BrowserResult { ResultType = BrowserResultType.UserCancel };
+            }
+        }
+    }
+
+    /// <summary>Writes each alert to the log and confirms it, as the user would on the only button.</summary>
+    public class DroidAlertService : NMMainThreadDispatchingAlertService
+    {
+        const string MvxTraceTag = "Alert";
+
+        protected override void ShowInfoAlertOnMainThread(string title, string message, string buttonText, Action onConfirm, Action onDismissedWithConfirm)
+        {
+            Mvx.TaggedTrace(MvxTraceTag, "{0}: {1}", title, message);
+            onConfirm?.Invoke();
+        }
+
+        protected override void ShowConfirmationAlertOnMainThread(string title, string message, string buttonTextConfirm, string buttonTextDecline, Action onConfirm, Action onDecline, Action onDismissedWithConfirm, Action onDismissedWithDecline)
+            => Mvx.TaggedTrace(MvxTraceTag, "{0}: {1}", title, message);
+
+        protected override void ShowConfirmationAlertWithHtmlMessageOnMainThread(string title, string message, string buttonTextConfirm, string buttonTextDecline, Action onConfirm, Action onDecline, Action onDismissedWithConfirm, Action onDismissedWithDecline)
+            => Mvx.TaggedTrace(MvxTraceTag, "{0}: {1}", title, message);
+
+        protected override void ShowMultiOptionAlertOnMainThread(string title, string[] buttonTexts, string buttonTextDecline, Action<int> onConfirm, Action onDecline, Action<int> onDismissedWithConfirm = null, Action onDismissedWithDecline = null)
+            => Mvx.TaggedTrace(MvxTraceTag, "{0}: {1}", title, string.Join(", ", buttonTexts));
+
+        protected override void ShowMultiOptionAlertOnMainThread(string title, string message, string[] buttonTexts, string buttonTextDecline, Action<int> onConfirm, Action onDecline, Action<int> onDismissedWithConfirm = null, Action onDismissedWithDecline = null, string continueButtonText = "OK", string choiceDialogTitle = null)
+            => Mvx.TaggedTrace(MvxTraceTag, "{0}: {1}", title, message);
+    }
+
+    /// <summary>
+    /// File ids are paths. There is no gallery, camera or canvas on the host, so picking, recording
+    /// and drawing end as if the user had cancelled them.
+    /// </summary>
+    public class DroidFilePickerService : IFilePickerService
+    {
+        public Task<PickedFile> GetPickedFileAsync() => Task.FromResult<PickedFile>(null);
+        public Task<PickedFile> RecordImageAsync() => Task.FromResult<PickedFile>(null);
+        public Task<PickedFile> RecordVideoAsync() => Task.FromResult<PickedFile>(null);
+        public Stream GetStreamFromId(string fileId) => ExistsFile(fileId) ? File.OpenRead(fileId) : null;
+        public bool ExistsFile(string fileId) => File.Exists(fileId);
+        public Task<PickedFile> SaveImage(string fileId, ICollection<DrawableElement> drawables, float scale, float[] viewPosition) => Task.FromResult<PickedFile>(null);
+    }
+
+    /// <summary>The host has no permission prompt or settings screen: every permission counts as granted.</summary>
+    public class DroidPermissionService : AbstractNMPermissionService
+    {
+        public override Task<NMPermissionStatus> GetPermissionStatus(NMPermission permission) => Task.FromResult(NMPermissionStatus.Granted);
+        public override Task<NMPermissionStatus> RequestPermission(NMPermission permission) => Task.FromResult(NMPermissionStatus.Granted);
+        public override bool CanOpenSystemSettings() => false;
+        public override void OpenSystemSettings() { }
+    }
+}
