@@ -902,6 +902,10 @@ namespace ObdeNo.UI.Droid {
 			public const int wrap = 2131362111;
 			public const int wrap_content = 2131362112;
 			
+			public const int IntroImage = 2131362113;
+			public const int RecleyView = 2131362114;
+			public const int WikitudeScannerControllerContainer = 2131362115;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

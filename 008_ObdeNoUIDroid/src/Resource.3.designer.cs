@@ -246,6 +246,8 @@ namespace ObdeNo.UI.Droid {
 
 			public const int zxingscannerfragmentlayout = 2131558505;
 			
+			public const int view_user_scenarios_ar = 2131558506;
+
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

@@ -1,4 +1,6 @@
+using System;
 using Android.Content;
+using MvvmCross.Binding.Bindings.Target.Construction;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Droid.Platform;
 using MvvmCross.Platform;
@@ -49,6 +51,12 @@ namespace ObdeNo.UI.Droid
             Mvx.LazyConstructAndRegisterSingleton<INMAlertService, DroidAlertService>();
             Mvx.LazyConstructAndRegisterSingleton<IFilePickerService, DroidFilePickerService>();
             Mvx.LazyConstructAndRegisterSingleton<INMPermissionService, DroidPermissionService>();
+        }
+
+        protected override void FillTargetFactories(IMvxTargetBindingFactoryRegistry registry)
+        {
+            base.FillTargetFactories(registry);
+            registry.RegisterCustomBindingFactory<Action<object>>("Object", action => new ActionTargetBinding(action));
         }
     }
 }

@@ -29,7 +29,11 @@ namespace Android.Content
 namespace Android.OS
 {
     /// <summary>Saved instance state; the host never restores one.</summary>
-    public class Bundle { }
+    public class Bundle
+    {
+        private readonly System.Collections.Generic.Dictionary<string, object> _values = new System.Collections.Generic.Dictionary<string, object>();
+        public void PutAll(Bundle bundle) { foreach (var pair in bundle._values) _values[pair.Key] = pair.Value; }
+    }
 }
 
 namespace Android.App
@@ -44,6 +48,8 @@ namespace Android.App
         public bool MainLauncher { get; set; }
         public bool NoHistory { get; set; }
         public string Theme { get; set; }
+        public Android.Content.PM.ConfigChanges ConfigurationChanges { get; set; }
+        public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class)]
@@ -71,7 +77,24 @@ namespace Android.App
 
     public class Activity : Context
     {
+        private readonly System.Collections.Generic.Dictionary<int, Android.Views.View> _views = new System.Collections.Generic.Dictionary<int, Android.Views.View>();
+
         public Application Application { get; internal set; }
+        public Android.Views.Window Window { get; } = new Android.Views.Window();
+        public int ContentViewLayout { get; private set; }
+
+        /// <summary>No layout is inflated: each view is made, of the type asked for, when it is first looked up.</summary>
+        public void SetContentView(int layoutResId) { ContentViewLayout = layoutResId; _views.Clear(); }
+
+        public T FindViewById<T>(int id) where T : Android.Views.View
+        {
+            if (!_views.TryGetValue(id, out var view))
+                _views[id] = view = (T)Activator.CreateInstance(typeof(T), this);
+            return (T)view;
+        }
+
+        public virtual bool OnOptionsItemSelected(Android.Views.IMenuItem item) => false;
+        public virtual void OnBackPressed() => Finish();
         public Context ApplicationContext => Application;
         public bool IsFinishing { get; private set; }
 
@@ -153,6 +176,8 @@ namespace Android.Views
         public View(Context context, IAttributeSet attrs, int defStyle) { Context = context; }
 
         public Context Context { get; }
+        public ViewStates Visibility { get; set; }
+        public StatusBarVisibility SystemUiVisibility { get; set; }
         public int MeasuredWidth { get; private set; }
         public int MeasuredHeight { get; private set; }
 
@@ -173,6 +198,30 @@ namespace Android.Views
     {
         public ViewGroup(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
     }
+
+    public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
+
+    [Flags]
+    public enum SystemUiFlags { LayoutStable = 256, LayoutHideNavigation = 512, LayoutFullscreen = 1024, HideNavigation = 2, Fullscreen = 4, ImmersiveSticky = 4096 }
+
+    public enum StatusBarVisibility { Visible = 0 }
+
+    [Flags]
+    public enum WindowManagerFlags { KeepScreenOn = 128 }
+
+    public class Window
+    {
+        public View DecorView { get; } = new View(null);
+        public WindowManagerFlags Flags { get; private set; }
+        public void AddFlags(WindowManagerFlags flags) => Flags |= flags;
+    }
+
+    public interface IMenuItem
+    {
+        int ItemId { get; }
+    }
+
+    public class LayoutInflater { }
 }
 
 namespace Android.Widget
@@ -187,6 +236,35 @@ namespace Android.Widget
         public LinearLayout(Context context, IAttributeSet attrs) : base(context, attrs, 0) { }
         public LinearLayout(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
     }
+
+    public class FrameLayout : ViewGroup
+    {
+        public FrameLayout(Context context) : base(context, null, 0) { }
+    }
+
+    public class ImageView : View
+    {
+        public ImageView(Context context) : base(context) { }
+    }
+}
+
+namespace Android
+{
+    public static class Resource
+    {
+        public static class Id
+        {
+            public const int Home = 16908332;
+        }
+    }
+}
+
+namespace Android.Content.PM
+{
+    [Flags]
+    public enum ConfigChanges { Orientation = 128, KeyboardHidden = 32, ScreenSize = 1024 }
+
+    public enum ScreenOrientation { Portrait = 1 }
 }
 
 namespace Org.Json

@@ -7,6 +7,7 @@ using System.Reflection;
 using Android.App;
 using Android.Content;
 using Android.OS;
+using MvvmCross.Binding.Bindings.Target.Construction;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
 using MvvmCross.Platform.Core;
@@ -31,6 +32,8 @@ namespace MvvmCross.Droid.Platform
 
         protected virtual void InitializeLastChance() { }
 
+        protected virtual void FillTargetFactories(IMvxTargetBindingFactoryRegistry registry) { }
+
         /// <summary>
         /// Registers the core and the plugins (messenger, main thread, File plugin on the app's own
         /// folder), then the app's platform part, then creates and initializes the app.
@@ -43,6 +46,9 @@ namespace MvvmCross.Droid.Platform
             string filesDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), ApplicationContext.GetType().Assembly.GetName().Name);
             Mvx.RegisterSingleton<IMvxFileStore>(new MvxFileStore(filesDir));
             InitializeFirstChance();
+            var registry = new MvxTargetBindingFactoryRegistry();
+            FillTargetFactories(registry);
+            Mvx.RegisterSingleton<IMvxTargetBindingFactoryRegistry>(registry);
             IMvxApplication app = CreateApp();
             Mvx.RegisterSingleton(app);
             app.Initialize();
