@@ -95,3 +95,76 @@ namespace MvvmCross.Droid.Views
         protected virtual void TriggerFirstNavigate() => Mvx.Resolve<IMvxAppStart>().Start();
     }
 }
+
+namespace MvvmCross.Droid.Views
+{
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// Shows each requested view model on a new activity in front of the others, as the Android
+    /// presenter does: the view is the activity of the view assembly named like the view model
+    /// without "Model"; a view model with no such view gets a plain activity. Closing removes the
+    /// front activity.
+    /// </summary>
+    public class MvxAndroidViewPresenter : IMvxViewDispatcher
+    {
+        private readonly Instrumentation _instrumentation;
+        private readonly Application _application;
+        private readonly Assembly _viewAssembly;
+        private readonly Stack<(Activity Activity, IMvxViewModel ViewModel)> _screens = new Stack<(Activity, IMvxViewModel)>();
+
+        public MvxAndroidViewPresenter(Instrumentation instrumentation, Application application)
+        {
+            _instrumentation = instrumentation;
+            _application = application;
+            _viewAssembly = application.GetType().Assembly;
+        }
+
+        public Activity Current => _screens.Count > 0 ? _screens.Peek().Activity : null;
+
+        public bool ShowViewModel(MvxViewModelRequest request)
+        {
+            Mvx.TaggedTrace("mvxPresenter", "Showing {0}", request.ViewModelType.Name);
+            var viewModel = MvxViewModelLoader.LoadViewModel(request);
+            var viewType = _viewAssembly.GetTypes().FirstOrDefault(t => t.Name == request.ViewModelType.Name.Replace("ViewModel", "View") && typeof(Activity).IsAssignableFrom(t));
+            var activity = _instrumentation.NewActivity(viewType ?? typeof(Activity), _application);
+            if (activity is IMvxAndroidView view) view.ViewModel = viewModel;
+            if (_screens.Count > 0) Pause(_screens.Peek());
+            _screens.Push((activity, viewModel));
+            _instrumentation.CallActivityOnCreate(activity, null);
+            Resume(_screens.Peek());
+            return true;
+        }
+
+        public bool ChangePresentation(MvxPresentationHint hint)
+        {
+            if (hint is MvxClosePresentationHint close && _screens.Count > 0 && _screens.Peek().ViewModel == close.ViewModelToClose)
+            {
+                Mvx.TaggedTrace("mvxPresenter", "Closing {0}", close.ViewModelToClose.GetType().Name);
+                var screen = _screens.Pop();
+                Pause(screen);
+                if (_screens.Count > 0) Resume(_screens.Peek());
+                _instrumentation.CallActivityOnDestroy(screen.Activity);
+            }
+            return true;
+        }
+
+        /// <summary>The user leaves the app: the front activity pauses and stops.</summary>
+        public void Background() => Pause(_screens.Peek());
+
+        /// <summary>The user returns: the front activity starts and resumes again.</summary>
+        public void Foreground() => Resume(_screens.Peek());
+
+        private void Resume((Activity Activity, IMvxViewModel ViewModel) screen)
+        {
+            _instrumentation.CallActivityOnStart(screen.Activity);
+            _instrumentation.CallActivityOnResume(screen.Activity);
+        }
+
+        private void Pause((Activity Activity, IMvxViewModel ViewModel) screen)
+        {
+            _instrumentation.CallActivityOnPause(screen.Activity);
+            _instrumentation.CallActivityOnStop(screen.Activity);
+        }
+    }
+}

@@ -30,12 +30,8 @@ namespace Tests.ObdeNoCore
 
         public static App Start()
         {
-            _ = Backend.Value;
+            UseBackend();
             Container.Reset();
-            StringConstants.BackendBaseURL = BackendUrl + "/";
-            StringConstants.WelvaliaAuthority = BackendUrl + "/auth";
-            StringConstants.AppInfoUrl = BackendUrl + "/appInfo";
-            StringConstants.AppNewsBaseUrl = BackendUrl + "/appNews";
             Alerts = new List<string>();
             Mvx.RegisterSingleton<INMLocaleService>(new Locale());
             Mvx.RegisterSingleton<INMStringsService>(new Strings());
@@ -51,6 +47,16 @@ namespace Tests.ObdeNoCore
             var app = new App();
             app.Initialize();
             return app;
+        }
+
+        /// <summary>Hosts the backend replacement once and points the app's addresses at it.</summary>
+        public static void UseBackend()
+        {
+            _ = Backend.Value;
+            StringConstants.BackendBaseURL = BackendUrl + "/";
+            StringConstants.WelvaliaAuthority = BackendUrl + "/auth";
+            StringConstants.AppInfoUrl = BackendUrl + "/appInfo";
+            StringConstants.AppNewsBaseUrl = BackendUrl + "/appNews";
         }
 
         public static async Task Login()

@@ -1,6 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Com.Wikitude.Architect;
+using MvvmCross.Droid.Views;
 using Android.App;
 using Android.Content;
 using Android.Util;
@@ -31,19 +35,31 @@ namespace Tests.ObdeNoUIDroid
             public bool ChangePresentation(MvxPresentationHint hint) => true;
         }
 
-        [Fact]
-        public void LauncherRunsSetupShowsTheDashboardAndReportsBackgroundAndForeground()
+        /// <summary>Launches the app as Android does, with its files in a new folder, showing view models through the given presenter.</summary>
+        private static Activity Launch(Instrumentation instrumentation, Application application, IMvxViewDispatcher presenter)
         {
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "obdeno-tests", Guid.NewGuid().ToString("N")));
             Mvx.ClearAll();
-            var presenter = new RecordingPresenter();
-            Mvx.RegisterSingleton<IMvxViewDispatcher>(presenter);
-            var instrumentation = new Instrumentation();
-            var application = instrumentation.NewApplication(typeof(MainApplication));
+            Mvx.RegisterSingleton(presenter);
             var splash = instrumentation.NewActivity(typeof(SplashScreen), application);
             instrumentation.CallActivityOnCreate(splash, null);
             instrumentation.CallActivityOnStart(splash);
             instrumentation.CallActivityOnResume(splash);
+            return splash;
+        }
+
+        private static async Task WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++) await Task.Delay(50);
+            Assert.True(condition());
+        }
+
+        [Fact]
+        public void LauncherRunsSetupShowsTheDashboardAndReportsBackgroundAndForeground()
+        {
+            var presenter = new RecordingPresenter();
+            var instrumentation = new Instrumentation();
+            var splash = Launch(instrumentation, instrumentation.NewApplication(typeof(MainApplication)), presenter);
             Assert.Equal(new[] { "RootViewModel", "DashboardViewModel" }, presenter.Shown);
             Assert.False(Mvx.Resolve<IUserPreferencesService>().IsFirstLaunch);
 
@@ -55,6 +71,37 @@ namespace Tests.ObdeNoUIDroid
             instrumentation.CallActivityOnStart(splash);
             Assert.Equal(new[] { "background", "foreground" }, lifecycle);
         }
+
+        [Fact]
+        public async Task AnArScenarioRunsTheSceneOnItsArStepUntilTheObjectIsDetected()
+        {
+            Tests.ObdeNoCore.Platform.UseBackend();
+            var instrumentation = new Instrumentation();
+            var application = instrumentation.NewApplication(typeof(MainApplication));
+            var presenter = new MvxAndroidViewPresenter(instrumentation, application);
+            Launch(instrumentation, application, presenter);
+            await Tests.ObdeNoCore.Platform.Login();
+            await Mvx.Resolve<IMachinesProcessService>().UpdateMachines();
+
+            presenter.ShowViewModel(new MvxViewModelRequest(typeof(UserScenariosArViewModel),
+                new MvxBundle(new Dictionary<string, string> { ["scenarioIri"] = "http://www.vendor.example/semantic_model#Scenario_Filter" }), null));
+            var view = Assert.IsType<UserScenariosArView>(presenter.Current);
+            await WaitFor(() => view.ViewModel.View == CurrentView.QrScanner);
+            Assert.Empty(ArchitectView.Running);
+            view.ViewModel.OnQrCodeScanned("FILTER-1001");
+            view.ViewModel.OnNextStepCommand.Execute();
+            await WaitFor(() => view.ViewModel.ArActivityConfiguration != null);
+            var scene = Assert.Single(ArchitectView.Running);
+            Assert.Contains(JsonConvertPath(view.ViewModel.ArActivityConfiguration.TrackerFilePath), scene.CalledJavascript.Last());
+
+            ArchitectView.SendJSONObjectFromWorld("{\"source\":\"didDetectObject\",\"info\":\"filter\"}");
+            Assert.True(view.ViewModel.NextStepAvailable);
+            view.ViewModel.OnNextStepCommand.Execute();
+            await WaitFor(() => view.ViewModel.View == CurrentView.Finished);
+            Assert.Empty(ArchitectView.Running);
+        }
+
+        private static string JsonConvertPath(string path) => Newtonsoft.Json.JsonConvert.SerializeObject(path);
 
         [Fact]
         public void ProductGroupCellIsMeasuredSquareFromItsWidth()
