@@ -13,6 +13,9 @@ namespace ObdeNo.UI.Droid
     [Application]
     public class MainApplication : Application, Application.IActivityLifecycleCallbacks
     {
+        /// <summary>The activity in front, while one is resumed.</summary>
+        public static Activity CurrentActivity { get; private set; }
+
         int _startedActivities;
         bool _wentToBackground;
 
@@ -38,8 +41,8 @@ namespace ObdeNo.UI.Droid
         }
 
         public void OnActivityCreated(Activity activity, Bundle savedInstanceState) { }
-        public void OnActivityResumed(Activity activity) { }
-        public void OnActivityPaused(Activity activity) { }
+        public void OnActivityResumed(Activity activity) { CurrentActivity = activity; }
+        public void OnActivityPaused(Activity activity) { if (CurrentActivity == activity) CurrentActivity = null; }
         public void OnActivitySaveInstanceState(Activity activity, Bundle outState) { }
         public void OnActivityDestroyed(Activity activity) { }
     }

@@ -13,6 +13,7 @@ using QuasaDex.Misc.Core.App;
 using QuasaDex.Misc.Core.Device;
 using QuasaDex.Network.Core.Http;
 using QuasaDex.Network.Core.Reachability;
+using QuasaDex.Resources.Core.Color;
 using QuasaDex.Resources.Core.I18n;
 using QuasaDex.Security.Core.SecureStorage;
 
@@ -51,6 +52,9 @@ namespace ObdeNo.UI.Droid
             Mvx.LazyConstructAndRegisterSingleton<INMAlertService, DroidAlertService>();
             Mvx.LazyConstructAndRegisterSingleton<IFilePickerService, DroidFilePickerService>();
             Mvx.LazyConstructAndRegisterSingleton<INMPermissionService, DroidPermissionService>();
+            Mvx.LazyConstructAndRegisterSingleton<INativeImageService, DroidNativeImageService>();
+            Mvx.LazyConstructAndRegisterSingleton<INMColorService, DroidColorService>();
+            Mvx.LazyConstructAndRegisterSingleton<INMDeviceScreenAutoLockService, DroidDeviceScreenAutoLockService>();
         }
 
         protected override void FillTargetFactories(IMvxTargetBindingFactoryRegistry registry)

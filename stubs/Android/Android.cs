@@ -214,6 +214,7 @@ namespace Android.Views
         public View DecorView { get; } = new View(null);
         public WindowManagerFlags Flags { get; private set; }
         public void AddFlags(WindowManagerFlags flags) => Flags |= flags;
+        public void ClearFlags(WindowManagerFlags flags) => Flags &= ~flags;
     }
 
     public interface IMenuItem

@@ -17,6 +17,16 @@ namespace Android.Graphics
         public int Width { get; }
         public int Height { get; }
     }
+
+    public static class BitmapFactory
+    {
+        /// <summary>Decodes a PNG, JPEG, GIF, WebP or BMP image (through SkiaSharp); null when the data is no image.</summary>
+        public static Bitmap DecodeByteArray(byte[] data, int offset, int length)
+        {
+            using var bitmap = SkiaSharp.SKBitmap.Decode(new System.ReadOnlySpan<byte>(data, offset, length));
+            return bitmap == null ? null : new Bitmap(bitmap.Width, bitmap.Height);
+        }
+    }
 }
 
 namespace Android.Support.V4.App

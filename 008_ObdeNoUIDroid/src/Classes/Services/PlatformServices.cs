@@ -12,8 +12,12 @@ using System.Net.Http;
 using System.Net.NetworkInformation;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Xml.Linq;
+using Android.Graphics;
+using Android.Views;
 using IdentityModel.OidcClient.Browser;
 using MvvmCross.Platform;
+using MvvmCross.Platform.UI;
 using MvvmCross.Plugins.File;
 using Newtonsoft.Json;
 using ObdeNo.Core;
@@ -26,6 +30,7 @@ using QuasaDex.Misc.Core.Device;
 using QuasaDex.Network.Core;
 using QuasaDex.Network.Core.Http;
 using QuasaDex.Network.Core.Reachability;
+using QuasaDex.Resources.Core.Color;
 using QuasaDex.Resources.Core.I18n;
 using QuasaDex.Security.Core.SecureStorage;
 
@@ -211,5 +216,48 @@ namespace ObdeNo.UI.Droid.Classes.Services
         public override Task<NMPermissionStatus> RequestPermission(NMPermission permission) => Task.FromResult(NMPermissionStatus.Granted);
         public override bool CanOpenSystemSettings() => false;
         public override void OpenSystemSettings() { }
+    }
+
+    public class DroidNativeImageService : INativeImageService
+    {
+        public INativeImage LoadImageFromBase64EncodedData(string base64EncodedData)
+        {
+            byte[] data = Convert.FromBase64String(base64EncodedData);
+            return new DroidNativeImage(BitmapFactory.DecodeByteArray(data, 0, data.Length));
+        }
+
+        class DroidNativeImage : INativeImage
+        {
+            readonly Bitmap _bitmap;
+            public DroidNativeImage(Bitmap bitmap) { _bitmap = bitmap; }
+            public int Width => _bitmap.Width;
+            public int Height => _bitmap.Height;
+        }
+    }
+
+    /// <summary>The colours of the app's colour resources (Resources/values/colors.xml), by name.</summary>
+    public class DroidColorService : INMColorService
+    {
+        readonly Dictionary<string, MvxColor> _colors = new Dictionary<string, MvxColor>();
+
+        public DroidColorService()
+        {
+            using var stream = typeof(DroidColorService).Assembly.GetManifestResourceStream("colors.xml");
+            foreach (var color in XDocument.Load(stream).Root.Elements("color"))
+            {
+                string hex = color.Value.Trim().TrimStart('#');
+                int argb = Convert.ToInt32(hex.Length == 6 ? "FF" + hex : hex, 16);
+                _colors[(string)color.Attribute("name")] = new MvxColor(argb);
+            }
+        }
+
+        public MvxColor GetColor(string key) => _colors[key];
+    }
+
+    /// <summary>Keeps the screen of the activity in front on while auto-lock is disabled.</summary>
+    public class DroidDeviceScreenAutoLockService : INMDeviceScreenAutoLockService
+    {
+        public void DisableAutoLock() => MainApplication.CurrentActivity?.Window.AddFlags(WindowManagerFlags.KeepScreenOn);
+        public void EnableAutoLock() => MainApplication.CurrentActivity?.Window.ClearFlags(WindowManagerFlags.KeepScreenOn);
     }
 }
