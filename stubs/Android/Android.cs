@@ -7,6 +7,18 @@ using Newtonsoft.Json.Linq;
 
 namespace Android.Runtime
 {
+    public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1, TransferGlobalRef = 2 }
+
+    [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
+    public sealed class GeneratedEnumAttribute : Attribute { }
+
+    public interface IJavaObject { }
+
+    public static class Extensions
+    {
+        public static TResult JavaCast<TResult>(this IJavaObject instance) where TResult : class, IJavaObject => (TResult)instance;
+    }
+
     /// <summary>On a device this refreshes library resource ids; here the ids are final already.</summary>
     public static class ResourceIdManager
     {
@@ -23,7 +35,36 @@ namespace Android.Runtime
 
 namespace Android.Content
 {
-    public class Context { }
+    /// <summary>One device: its camera, window manager and resources are shared by every context.</summary>
+    public class Context
+    {
+        public const string CameraService = "camera";
+        public const string WindowService = "window";
+
+        private static readonly Android.Hardware.Camera2.CameraManager Camera = new Android.Hardware.Camera2.CameraManager();
+        private static readonly Android.Views.WindowManager Windows = new Android.Views.WindowManager();
+        private static readonly Android.Content.Res.Resources DeviceResources = new Android.Content.Res.Resources();
+
+        public Android.Content.Res.Resources Resources => DeviceResources;
+
+        public Java.Lang.Object GetSystemService(string name)
+            => name == CameraService ? Camera : name == WindowService ? (Java.Lang.Object)Windows : null;
+    }
+}
+
+namespace Android.Content.Res
+{
+    public enum Orientation { Undefined = 0, Portrait = 1, Landscape = 2 }
+
+    public class Configuration
+    {
+        public Orientation Orientation { get; set; } = Orientation.Portrait;
+    }
+
+    public class Resources
+    {
+        public Configuration Configuration { get; } = new Configuration();
+    }
 }
 
 namespace Android.OS
@@ -174,6 +215,18 @@ namespace Android.Views
         public View(Context context) : this(context, null, 0) { }
         public View(Context context, IAttributeSet attrs) : this(context, attrs, 0) { }
         public View(Context context, IAttributeSet attrs, int defStyle) { Context = context; }
+        public View(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : this(context, attrs, defStyleAttr) { }
+        public View(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) { }
+
+        public Android.Content.Res.Resources Resources => Context.Resources;
+        public int Width => MeasuredWidth;
+        public int Height => MeasuredHeight;
+        public void RequestLayout() { }
+        internal void PerformAttachedToWindow() => OnAttachedToWindow();
+        internal void PerformDetachedFromWindow() => OnDetachedFromWindow();
+        internal virtual void PerformFirstDraw() { }
+        protected virtual void OnAttachedToWindow() { }
+        protected virtual void OnDetachedFromWindow() { }
 
         public Context Context { get; }
         public ViewStates Visibility { get; set; }
@@ -215,6 +268,80 @@ namespace Android.Views
         public WindowManagerFlags Flags { get; private set; }
         public void AddFlags(WindowManagerFlags flags) => Flags |= flags;
         public void ClearFlags(WindowManagerFlags flags) => Flags &= ~flags;
+    }
+
+    public enum SurfaceOrientation { Rotation0 = 0, Rotation90 = 1, Rotation180 = 2, Rotation270 = 3 }
+
+    public class Display
+    {
+        /// <summary>How the device is turned; set by the host in place of the user.</summary>
+        public SurfaceOrientation Rotation { get; set; }
+    }
+
+    public interface IWindowManager : Android.Runtime.IJavaObject
+    {
+        Display DefaultDisplay { get; }
+        void AddView(View view, int width, int height);
+        void RemoveView(View view);
+    }
+
+    /// <summary>Adding a view lays it out at the given size and attaches it; removing detaches it.</summary>
+    public class WindowManager : Java.Lang.Object, IWindowManager
+    {
+        public Display DefaultDisplay { get; } = new Display();
+
+        public void AddView(View view, int width, int height)
+        {
+            view.Measure(MeasureSpec.MakeMeasureSpec(width, MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec(height, MeasureSpecMode.Exactly));
+            view.PerformAttachedToWindow();
+            view.PerformFirstDraw();
+        }
+
+        public void RemoveView(View view) => view.PerformDetachedFromWindow();
+    }
+
+    public class Surface
+    {
+        public Surface(Android.Graphics.SurfaceTexture surfaceTexture) { }
+        internal Surface(Android.Media.ImageReader reader) { Reader = reader; }
+        internal Android.Media.ImageReader Reader { get; }
+    }
+
+    /// <summary>Gets its surface texture when first drawn in a window, at its laid out size.</summary>
+    public class TextureView : View
+    {
+        public TextureView(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base(javaReference, transfer) { }
+        public TextureView(Context context) : base(context) { }
+        public TextureView(Context context, IAttributeSet attrs) : base(context, attrs) { }
+        public TextureView(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr) { }
+        public TextureView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
+
+        public Android.Graphics.SurfaceTexture SurfaceTexture { get; private set; }
+        public Android.Graphics.Matrix Transform { get; private set; }
+        public event EventHandler<SurfaceTextureAvailableEventArgs> SurfaceTextureAvailable;
+
+        public void SetTransform(Android.Graphics.Matrix transform) => Transform = transform;
+
+        /// <summary>After the view is attached, its first draw makes the texture.</summary>
+        internal override void PerformFirstDraw()
+        {
+            SurfaceTexture = new Android.Graphics.SurfaceTexture();
+            SurfaceTextureAvailable?.Invoke(this, new SurfaceTextureAvailableEventArgs(SurfaceTexture, Width, Height));
+        }
+
+        protected override void OnDetachedFromWindow()
+        {
+            SurfaceTexture = null;
+            base.OnDetachedFromWindow();
+        }
+
+        public class SurfaceTextureAvailableEventArgs : EventArgs
+        {
+            public SurfaceTextureAvailableEventArgs(Android.Graphics.SurfaceTexture surface, int width, int height) { Surface = surface; Width = width; Height = height; }
+            public Android.Graphics.SurfaceTexture Surface { get; }
+            public int Width { get; }
+            public int Height { get; }
+        }
     }
 
     public interface IMenuItem

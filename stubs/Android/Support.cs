@@ -1,33 +1,12 @@
 /*
- * Plain stand-in for the Android support libraries (fragments, AppCompat, RecyclerView) and the
- * graphics types that 008 uses: fragments run their lifecycle when a transaction adds or removes
- * them; nothing is drawn.
+ * Plain stand-in for the Android support libraries (fragments, AppCompat, RecyclerView, permission
+ * checks): fragments run their lifecycle when a transaction adds or removes them; nothing is drawn.
  */
 using System.Collections.Generic;
 using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Views;
-
-namespace Android.Graphics
-{
-    public class Bitmap
-    {
-        public Bitmap(int width, int height) { Width = width; Height = height; }
-        public int Width { get; }
-        public int Height { get; }
-    }
-
-    public static class BitmapFactory
-    {
-        /// <summary>Decodes a PNG, JPEG, GIF, WebP or BMP image (through SkiaSharp); null when the data is no image.</summary>
-        public static Bitmap DecodeByteArray(byte[] data, int offset, int length)
-        {
-            using var bitmap = SkiaSharp.SKBitmap.Decode(new System.ReadOnlySpan<byte>(data, offset, length));
-            return bitmap == null ? null : new Bitmap(bitmap.Width, bitmap.Height);
-        }
-    }
-}
 
 namespace Android.Support.V4.App
 {
@@ -120,6 +99,15 @@ namespace Android.Support.V4.App
         public int Commit() { _operations.ForEach(o => o()); _operations.Clear(); return 0; }
 
         public void CommitNow() => Commit();
+    }
+}
+
+namespace Android.Support.V4.Content
+{
+    /// <summary>The host has no permission prompt: every permission counts as granted.</summary>
+    public static class ContextCompat
+    {
+        public static Android.Content.PM.Permission CheckSelfPermission(Context context, string permission) => Android.Content.PM.Permission.Granted;
     }
 }
 

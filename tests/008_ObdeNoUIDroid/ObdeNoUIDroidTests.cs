@@ -8,6 +8,8 @@ using MvvmCross.Droid.Views;
 using Android.App;
 using Android.Content;
 using Android.Util;
+using Android.Graphics;
+using Android.Runtime;
 using Android.Views;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
@@ -102,6 +104,26 @@ namespace Tests.ObdeNoUIDroid
         }
 
         private static string JsonConvertPath(string path) => Newtonsoft.Json.JsonConvert.SerializeObject(path);
+
+        [Fact]
+        public async Task CameraViewOpensOnceAttachedAndHandsTheNextFrameUprightInRgb()
+        {
+            var context = new Context();
+            var windows = context.GetSystemService(Context.WindowService).JavaCast<IWindowManager>();
+            windows.DefaultDisplay.Rotation = SurfaceOrientation.Rotation90;
+            var camera = new CameraView(context);
+            camera.StartCameraPreview();
+            Assert.False(camera.IsReadyForSnapshots);
+
+            windows.AddView(camera, 480, 640);
+            Assert.True(camera.IsReadyForSnapshots);
+            Bitmap frame = await camera.GetCurrentImage().WaitAsync(TimeSpan.FromSeconds(10));
+            Assert.Equal((960, 1280), (frame.Width, frame.Height));
+            int pixel = frame.GetPixel(959, 0);
+            Assert.True((pixel >> 16 & 0xFF) == 255 && (pixel >> 8 & 0xFF) < 3 && (pixel & 0xFF) < 3);
+            windows.RemoveView(camera);
+            windows.DefaultDisplay.Rotation = SurfaceOrientation.Rotation0;
+        }
 
         [Fact]
         public void ProductGroupCellIsMeasuredSquareFromItsWidth()
