@@ -4,6 +4,7 @@ using MvvmCross.Binding.Bindings.Target.Construction;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Droid.Platform;
 using MvvmCross.Platform;
+using MvvmCross.Platform.Plugins;
 using ObdeNo.Core;
 using ObdeNo.UI.Droid.Classes.Services;
 using QuasaDex.Core.Core;
@@ -34,26 +35,46 @@ namespace ObdeNo.UI.Droid
             return new App();
         }
 
+        /// <summary>
+        /// The QuasaDex plugins get their Android adaptions, which register the platform services,
+        /// and are loaded; the app's own platform services are registered beside them.
+        /// </summary>
         protected override void InitializeFirstChance()
         {
             base.InitializeFirstChance();
 
+            var pluginManager = (MvxPluginManager)Mvx.Resolve<IMvxPluginManager>();
+            pluginManager.AddPlatformAdaption<QuasaDex.Core.PluginLoader>(() =>
+            {
+                Mvx.LazyConstructAndRegisterSingleton<INMUserPreferencesService, DroidUserPreferencesService>();
+                Mvx.LazyConstructAndRegisterSingleton<INMPermissionService, DroidPermissionService>();
+            });
+            pluginManager.AddPlatformAdaption<QuasaDex.Network.PluginLoader>(() =>
+            {
+                Mvx.LazyConstructAndRegisterSingleton<INMReachabilityService, DroidReachabilityService>();
+                Mvx.LazyConstructAndRegisterSingleton<INMDefaultHttpClientFactory, DroidHttpClientFactory>();
+                Mvx.LazyConstructAndRegisterSingleton<INMHttpClientPool, NMHttpClientPool>();
+            });
+            pluginManager.AddPlatformAdaption<QuasaDex.Resources.PluginLoader>(() =>
+            {
+                Mvx.LazyConstructAndRegisterSingleton<INMLocaleService, DroidLocaleService>();
+                Mvx.LazyConstructAndRegisterSingleton<INMStringsService, DroidStringsService>();
+                Mvx.LazyConstructAndRegisterSingleton<INMColorService, DroidColorService>();
+            });
+            pluginManager.AddPlatformAdaption<QuasaDex.Security.PluginLoader>(() =>
+                Mvx.LazyConstructAndRegisterSingleton<INMSecureUserPreferencesService, DroidSecureUserPreferencesService>());
+            QuasaDex.Core.PluginLoader.Instance.EnsureLoaded();
+            QuasaDex.Network.PluginLoader.Instance.EnsureLoaded();
+            QuasaDex.Resources.PluginLoader.Instance.EnsureLoaded();
+            QuasaDex.Security.PluginLoader.Instance.EnsureLoaded();
+
             Mvx.LazyConstructAndRegisterSingleton<INMDeviceInfoService, DroidDeviceInfoService>();
-            Mvx.LazyConstructAndRegisterSingleton<INMReachabilityService, DroidReachabilityService>();
-            Mvx.LazyConstructAndRegisterSingleton<INMLocaleService, DroidLocaleService>();
-            Mvx.LazyConstructAndRegisterSingleton<INMStringsService, DroidStringsService>();
-            Mvx.LazyConstructAndRegisterSingleton<INMUserPreferencesService, DroidUserPreferencesService>();
-            Mvx.LazyConstructAndRegisterSingleton<INMSecureUserPreferencesService, DroidSecureUserPreferencesService>();
-            Mvx.LazyConstructAndRegisterSingleton<IConfigurationService, DroidConfigurationService>();
             Mvx.LazyConstructAndRegisterSingleton<INMAppInfoService, DroidAppInfoService>();
-            Mvx.LazyConstructAndRegisterSingleton<INMDefaultHttpClientFactory, DroidHttpClientFactory>();
-            Mvx.LazyConstructAndRegisterSingleton<INMHttpClientPool, NMHttpClientPool>();
-            Mvx.LazyConstructAndRegisterSingleton<IOidcBrowserService, DroidOidcBrowserService>();
             Mvx.LazyConstructAndRegisterSingleton<INMAlertService, DroidAlertService>();
+            Mvx.LazyConstructAndRegisterSingleton<IConfigurationService, DroidConfigurationService>();
+            Mvx.LazyConstructAndRegisterSingleton<IOidcBrowserService, DroidOidcBrowserService>();
             Mvx.LazyConstructAndRegisterSingleton<IFilePickerService, DroidFilePickerService>();
-            Mvx.LazyConstructAndRegisterSingleton<INMPermissionService, DroidPermissionService>();
             Mvx.LazyConstructAndRegisterSingleton<INativeImageService, DroidNativeImageService>();
-            Mvx.LazyConstructAndRegisterSingleton<INMColorService, DroidColorService>();
             Mvx.LazyConstructAndRegisterSingleton<INMDeviceScreenAutoLockService, DroidDeviceScreenAutoLockService>();
         }
 

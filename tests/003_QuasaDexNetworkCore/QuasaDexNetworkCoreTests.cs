@@ -101,7 +101,7 @@ namespace Tests.QuasaDexNetworkCore
             Assert.Equal(new[] { true, true, true }, monitor.Visibility);
 
             monitor.StopDataTransfer();
-            await Task.Delay(700);
+            for (int i = 0; i < 50 && monitor.Visibility.Count < 4; i++) await Task.Delay(100);
             Assert.Equal(new[] { true, true, true, false }, monitor.Visibility);
         }
     }
