@@ -18,21 +18,6 @@ using Android.Runtime;
 using Android.Util;
 using Android.Views;
 
-namespace Java.Lang
-{
-    public class Object : IJavaObject, IDisposable
-    {
-        internal object Value { get; set; }
-        public static implicit operator Object(int value) => new Object { Value = value };
-        public static explicit operator int(Object value) => (int)value.Value;
-        public void Dispose() { }
-    }
-
-    public sealed class Boolean : Object { }
-
-    public sealed class Class : Object { }
-}
-
 namespace Java.Nio
 {
     public class ByteBuffer : Java.Lang.Object
