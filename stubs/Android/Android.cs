@@ -29,7 +29,11 @@ namespace Android.Runtime
     public sealed class RegisterAttribute : Attribute
     {
         public RegisterAttribute(string name) { Name = name; }
+        public RegisterAttribute(string name, string signature, string connector) { Name = name; Signature = signature; Connector = connector; }
         public string Name { get; }
+        public string Signature { get; }
+        public string Connector { get; }
+        public bool DoNotGenerateAcw { get; set; }
     }
 }
 
@@ -69,6 +73,8 @@ namespace Android.Content.Res
 
 namespace Android.OS
 {
+    public interface IInterface : Android.Runtime.IJavaObject { }
+
     /// <summary>Saved instance state; the host never restores one.</summary>
     public class Bundle
     {

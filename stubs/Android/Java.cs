@@ -136,3 +136,46 @@ namespace Android.Runtime
         }
     }
 }
+
+namespace Android.Runtime
+{
+    using System.Collections.Generic;
+
+    /// <summary>A .NET list of the elements of a java.util.List, and back: strings as Java strings, other elements by their Java objects.</summary>
+    public class JavaList<T> : List<T>
+    {
+        public static unsafe JavaList<T> FromJniHandle(IntPtr handle, JniHandleOwnership transfer)
+        {
+            if (handle == IntPtr.Zero) return null;
+            var listClass = JniEnvironment.FindClass("java/util/List");
+            var size = JniEnvironment.GetMethodID(listClass, "size", "()I");
+            var get = JniEnvironment.GetMethodID(listClass, "get", "(I)Ljava/lang/Object;");
+            var result = new JavaList<T>();
+            int count = JniEnvironment.CallIntMethod(handle, size, null);
+            for (int i = 0; i < count; i++)
+            {
+                var index = new JniArgumentValue(i);
+                var element = JniEnvironment.CallObjectMethod(handle, get, &index);
+                result.Add(typeof(T) == typeof(string) ? (T)(object)JNIEnv.GetString(element, JniHandleOwnership.TransferLocalRef) : (T)Java.Lang.Object.Wrap(typeof(T), element, JniHandleOwnership.TransferLocalRef));
+            }
+            if (transfer == JniHandleOwnership.TransferLocalRef) JNIEnv.DeleteLocalRef(handle);
+            return result;
+        }
+
+        public static unsafe IntPtr ToLocalJniHandle(IList<T> items)
+        {
+            if (items == null) return IntPtr.Zero;
+            var listClass = JniEnvironment.FindClass("java/util/ArrayList");
+            var list = JniEnvironment.NewObject(listClass, JniEnvironment.GetMethodID(listClass, "<init>", "()V"), null);
+            var add = JniEnvironment.GetMethodID(listClass, "add", "(Ljava/lang/Object;)Z");
+            foreach (var item in items)
+            {
+                var element = item is string text ? JniEnvironment.NewString(text) : JniEnvironment.NewLocalRef((item as Java.Lang.Object)?.Handle ?? IntPtr.Zero);
+                var argument = new JniArgumentValue(element);
+                JniEnvironment.CallBooleanMethod(list, add, &argument);
+                JNIEnv.DeleteLocalRef(element);
+            }
+            return list;
+        }
+    }
+}

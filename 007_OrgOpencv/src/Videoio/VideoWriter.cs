@@ -111,7 +111,7 @@ namespace Org.Opencv.Videoio {
 
 		// Metadata.xml XPath class reference: path="/api/package[@name='org.opencv.videoio']/class[@name='VideoWriter']"
 		[Register (".ctor", "()V", "")]
-		public VideoWriter () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe VideoWriter () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A non-zero Handle here means the Java side is already building this object and has
 			// bound the managed peer to it, for example when a Java subclass is activated.
