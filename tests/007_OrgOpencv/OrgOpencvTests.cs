@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using Org.Opencv.Core;
+using Org.Opencv.Dnn;
 using Org.Opencv.Features2d;
 using Org.Opencv.ML;
 using Org.Opencv.Video;
@@ -81,6 +82,20 @@ namespace Tests.OrgOpencv
             trainer.Add(descriptors);
             Mat vocabulary = trainer.Cluster();
             Assert.Equal((3, 2), (vocabulary.Rows(), vocabulary.Cols()));
+        }
+
+        [Fact]
+        public void ADnnNetReadFromATinyCaffeModelRunsForward()
+        {
+            string prototxt = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".prototxt");
+            File.WriteAllText(prototxt, "name: \"tiny\"\ninput: \"data\"\ninput_dim: 1\ninput_dim: 1\ninput_dim: 8\ninput_dim: 8\n"
+                + "layer { name: \"relu\" type: \"ReLU\" bottom: \"data\" top: \"relu\" }\n");
+            Net net = Dnn.ReadNetFromCaffe(prototxt);
+            Assert.False(net.Empty());
+            Assert.Contains("relu", net.LayerNames);
+            Assert.Equal(1, net.GetLayersCount("ReLU"));
+            net.SetInput(Dnn.BlobFromImage(Square(8, 2, 2, 4)));
+            Assert.NotNull(net.Forward());
         }
 
         [Fact]
