@@ -43,7 +43,7 @@ namespace MvvmCross.Droid.Platform
             Mvx.RegisterSingleton<IMvxMainThreadDispatcher>(new MvxImmediateMainThreadDispatcher());
             Mvx.RegisterSingleton<IMvxPluginManager>(new MvxPluginManager());
             Mvx.RegisterSingleton<IMvxMessenger>(new MvxMessenger());
-            string filesDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), ApplicationContext.GetType().Assembly.GetName().Name);
+            string filesDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), ApplicationContext.GetType().Assembly.GetName().Name);
             Mvx.RegisterSingleton<IMvxFileStore>(new MvxFileStore(filesDir));
             InitializeFirstChance();
             var registry = new MvxTargetBindingFactoryRegistry();

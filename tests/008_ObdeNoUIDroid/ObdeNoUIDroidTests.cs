@@ -106,6 +106,19 @@ namespace Tests.ObdeNoUIDroid
         private static string JsonConvertPath(string path) => Newtonsoft.Json.JsonConvert.SerializeObject(path);
 
         [Fact]
+        public async Task TheChosenProductGroupIsStillChosenAfterTheAppRestarts()
+        {
+            Tests.ObdeNoCore.Platform.Start();
+            await Mvx.Resolve<IProductGroupsProcessService>().UpdateProductGroups();
+            Mvx.Resolve<IUserPreferencesService>().SelectedProductGroupId = "PG-2";
+
+            Mvx.ClearAll();
+            new Setup(new Context()).Initialize();
+            await Mvx.Resolve<IProductGroupsProcessService>().UpdateProductGroups();
+            Assert.Equal("Excavators", Mvx.Resolve<IProductGroupsProcessService>().GetSelectedProductGroup().Name);
+        }
+
+        [Fact]
         public async Task CameraViewOpensOnceAttachedAndHandsTheNextFrameUprightInRgb()
         {
             var context = new Context();
