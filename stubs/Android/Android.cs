@@ -128,10 +128,9 @@ namespace Android.App
 
         public Application Application { get; internal set; }
         public Android.Views.Window Window { get; } = new Android.Views.Window();
-        public int ContentViewLayout { get; private set; }
 
         /// <summary>No layout is inflated: each view is made, of the type asked for, when it is first looked up.</summary>
-        public void SetContentView(int layoutResId) { ContentViewLayout = layoutResId; _views.Clear(); }
+        public void SetContentView(int layoutResId) => _views.Clear();
 
         public T FindViewById<T>(int id) where T : Android.Views.View
         {
@@ -143,7 +142,6 @@ namespace Android.App
         public virtual bool OnOptionsItemSelected(Android.Views.IMenuItem item) => false;
         public virtual void OnBackPressed() => Finish();
         public Context ApplicationContext => Application;
-        public bool IsFinishing { get; private set; }
 
         protected virtual void OnCreate(Bundle savedInstanceState) => Each(c => c.OnActivityCreated(this, savedInstanceState));
         protected virtual void OnStart() => Each(c => c.OnActivityStarted(this));
@@ -151,7 +149,7 @@ namespace Android.App
         protected virtual void OnPause() => Each(c => c.OnActivityPaused(this));
         protected virtual void OnStop() => Each(c => c.OnActivityStopped(this));
         protected virtual void OnDestroy() => Each(c => c.OnActivityDestroyed(this));
-        public virtual void Finish() => IsFinishing = true;
+        public virtual void Finish() { }
 
         private void Each(Action<Application.IActivityLifecycleCallbacks> call) => Application?.Callbacks.ForEach(call);
 
@@ -323,10 +321,9 @@ namespace Android.Views
         public TextureView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes) : base(context, attrs, defStyleAttr, defStyleRes) { }
 
         public Android.Graphics.SurfaceTexture SurfaceTexture { get; private set; }
-        public Android.Graphics.Matrix Transform { get; private set; }
         public event EventHandler<SurfaceTextureAvailableEventArgs> SurfaceTextureAvailable;
 
-        public void SetTransform(Android.Graphics.Matrix transform) => Transform = transform;
+        public void SetTransform(Android.Graphics.Matrix transform) { }
 
         /// <summary>After the view is attached, its first draw makes the texture.</summary>
         internal override void PerformFirstDraw()

@@ -5,7 +5,6 @@
  * never touch the JVM; they carry their value in Value.
  */
 using System;
-using System.Linq;
 using System.Reflection;
 using Java.Interop;
 
@@ -104,8 +103,7 @@ namespace Android.Runtime
                 JniEnvironment.SetPrimitiveArrayRegion(result, array);
                 return result;
             }
-            var members = (JniPeerMembers)elementType.GetProperty("JniPeerMembers").GetValue(array.Cast<object>().FirstOrDefault(o => o != null) ?? System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(elementType));
-            var objects = JniEnvironment.NewObjectArray(array.Length, members.JniPeerType.PeerReference.Handle);
+            var objects = JniEnvironment.NewObjectArray(array.Length, JniEnvironment.FindClass(elementType.GetCustomAttribute<RegisterAttribute>().Name));
             for (int i = 0; i < array.Length; i++) JniEnvironment.SetObjectArrayElement(objects, i, (array.GetValue(i) as Java.Lang.Object)?.Handle ?? IntPtr.Zero);
             return objects;
         }

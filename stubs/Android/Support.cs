@@ -14,7 +14,6 @@ namespace Android.Support.V4.App
     {
         public Activity Activity { get; internal set; }
         public View View { get; internal set; }
-        public string Tag { get; internal set; }
 
         public virtual void OnCreate(Bundle savedInstanceState) { }
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
@@ -44,18 +43,11 @@ namespace Android.Support.V4.App
 
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
 
-        public Fragment FindFragmentByTag(string tag)
-        {
-            foreach (var fragment in Added.Values) if (fragment.Tag == tag) return fragment;
-            return null;
-        }
-
         internal void Add(int containerViewId, Fragment fragment, string tag)
         {
             if (Added.TryGetValue(containerViewId, out var old)) Remove(old);
             Added[containerViewId] = fragment;
             fragment.Activity = _activity;
-            fragment.Tag = tag;
             fragment.OnCreate(null);
             fragment.View = fragment.OnCreateView(new LayoutInflater(), null, null);
             fragment.OnViewStateRestored(null);
@@ -123,12 +115,10 @@ namespace Android.Support.V7.Widget
         public RecyclerView(Context context) : base(context, null, 0) { }
 
         private Adapter _adapter;
-        private LayoutManager _layoutManager;
 
         public Adapter GetAdapter() => _adapter;
         public void SetAdapter(Adapter adapter) => _adapter = adapter;
-        public LayoutManager GetLayoutManager() => _layoutManager;
-        public void SetLayoutManager(LayoutManager layout) => _layoutManager = layout;
+        public void SetLayoutManager(LayoutManager layout) { }
 
         public abstract class Adapter { }
 

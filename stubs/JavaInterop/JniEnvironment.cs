@@ -99,8 +99,6 @@ namespace Java.Interop
             fixed (byte* n = Utf8(name)) { var r = ((delegate* unmanaged<IntPtr, byte*, IntPtr>)Functions[6])(EnvironmentPointer, n); ThrowIfPending(); return r; }
         }
 
-        public static IntPtr GetObjectClass(IntPtr instance) => ((delegate* unmanaged<IntPtr, IntPtr, IntPtr>)Functions[31])(EnvironmentPointer, instance);
-
         private static IntPtr GetId(int index, IntPtr type, string name, string signature)
         {
             fixed (byte* n = Utf8(name)) fixed (byte* s = Utf8(signature))
@@ -162,7 +160,6 @@ namespace Java.Interop
         public static void DeleteGlobalRef(IntPtr reference) => ((delegate* unmanaged<IntPtr, IntPtr, void>)Functions[22])(EnvironmentPointer, reference);
         public static void DeleteLocalRef(IntPtr reference) => ((delegate* unmanaged<IntPtr, IntPtr, void>)Functions[23])(EnvironmentPointer, reference);
         public static IntPtr NewLocalRef(IntPtr reference) => ((delegate* unmanaged<IntPtr, IntPtr, IntPtr>)Functions[25])(EnvironmentPointer, reference);
-        public static bool IsInstanceOf(IntPtr instance, IntPtr type) => ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, byte>)Functions[32])(EnvironmentPointer, instance, type) != 0;
 
         public static IntPtr NewString(string value)
         {

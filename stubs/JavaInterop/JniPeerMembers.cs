@@ -13,7 +13,6 @@ namespace Java.Interop
         public JniObjectReference(IntPtr handle, JniObjectReferenceType type = JniObjectReferenceType.Invalid) { Handle = handle; Type = type; }
         public IntPtr Handle { get; }
         public JniObjectReferenceType Type { get; }
-        public bool IsValid => Handle != IntPtr.Zero;
     }
 
     [StructLayout(LayoutKind.Explicit, Size = 8)]
@@ -54,7 +53,6 @@ namespace Java.Interop
 
         public JniPeerMembers(string jniPeerTypeName, Type managedPeerType)
         {
-            JniPeerTypeName = jniPeerTypeName;
             ManagedPeerType = managedPeerType;
             _type = new Lazy<JniType>(() => new JniType(jniPeerTypeName));
             InstanceMethods = new JniInstanceMethods(this);
@@ -62,7 +60,6 @@ namespace Java.Interop
             InstanceFields = new JniInstanceFields(this);
         }
 
-        public string JniPeerTypeName { get; }
         public Type ManagedPeerType { get; }
         public JniType JniPeerType => _type.Value;
         public JniInstanceMethods InstanceMethods { get; }

@@ -2,7 +2,6 @@
 // carry a view model as their binding context, fluent binding sets whose targets come from
 // registered target binding factories, the binding context stack, and MvxRecyclerView.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq.Expressions;
@@ -208,7 +207,6 @@ namespace MvvmCross.Droid.Support.V7.RecyclerView
         public MvxRecyclerAdapter() { BindingContext = MvxBindingContextStackRegistration<IMvxAndroidBindingContext>.Current; }
 
         public IMvxAndroidBindingContext BindingContext { get; }
-        public IEnumerable ItemsSource { get; set; }
     }
 
     public class MvxRecyclerView : Android.Support.V7.Widget.RecyclerView

@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for the Wikitude SDK's ArchitectView, an AR renderer: it renders and loads
- * nothing. It remembers what it was asked to load and run, and passes a JSON object to its
+ * nothing. It remembers the JavaScript it was asked to run, and passes a JSON object to its
  * JavaScript interface listeners only when the host part sends one in place of the AR world.
  */
 using System.Collections.Generic;
@@ -35,7 +35,6 @@ namespace Com.Wikitude.Architect
 
         public ArchitectView(Context context) : base(context) { }
 
-        public string LoadedUrl { get; private set; }
         public List<string> CalledJavascript { get; } = new List<string>();
         public bool IsRunning { get; private set; }
 
@@ -45,7 +44,7 @@ namespace Com.Wikitude.Architect
         public void OnPause() => IsRunning = false;
         public void OnDestroy() { lock (Created) Created.Remove(this); }
 
-        public void Load(string architectWorldUrl) => LoadedUrl = architectWorldUrl;
+        public void Load(string architectWorldUrl) { }
         public void CallJavascript(string js) => CalledJavascript.Add(js);
 
         public void AddArchitectJavaScriptInterfaceListener(IArchitectJavaScriptInterfaceListener listener) => _listeners.Add(listener);
