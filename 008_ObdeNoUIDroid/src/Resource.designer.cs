@@ -1578,6 +1578,18 @@ namespace ObdeNo.UI.Droid
 
 			public const int UserScenariosArViewModelLoadingTrackingFileFailedAlertTitle = 2131755100;
 			
+			public const int CommonUnexpectedException = 2131755188;
+			
+			public const int DamageReportDetailsImageInputProviderName = 2131755189;
+			
+			public const int DamageReportDetailsRecordImageInputProviderName = 2131755190;
+			
+			public const int DamageReportDetailsRecordVideoInputProviderName = 2131755191;
+			
+			public const int NewsViewNoContentTitle = 2131755192;
+			
+			public const int news_list_view_title = 2131755193;
+			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

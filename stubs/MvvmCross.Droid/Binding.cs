@@ -151,9 +151,10 @@ namespace MvvmCross.Droid.Views
 {
     using MvvmCross.Binding.BindingContext;
 
-    /// <summary>A view that shows a view model; the presenter sets it before the view is created.</summary>
+    /// <summary>A view that shows a view model: the presenter hands it the request, and the view loads its view model when it is created.</summary>
     public interface IMvxAndroidView : IMvxBindingContextOwner
     {
+        MvxViewModelRequest Request { get; set; }
         IMvxViewModel ViewModel { get; set; }
     }
 }
@@ -167,10 +168,18 @@ namespace MvvmCross.Droid.Support.V7.AppCompat
     {
         public IMvxBindingContext BindingContext { get; set; } = new MvxAndroidBindingContext();
 
+        public MvxViewModelRequest Request { get; set; }
+
         public TViewModel ViewModel
         {
             get => (TViewModel)BindingContext.DataContext;
             set => BindingContext.DataContext = value;
+        }
+
+        protected override void OnCreate(Android.OS.Bundle bundle)
+        {
+            base.OnCreate(bundle);
+            if (ViewModel == null && Request != null) ViewModel = (TViewModel)MvxViewModelLoader.LoadViewModel(Request);
         }
 
         IMvxViewModel IMvxAndroidView.ViewModel

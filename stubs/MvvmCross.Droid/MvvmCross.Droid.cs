@@ -103,8 +103,10 @@ namespace MvvmCross.Droid.Views
     /// <summary>
     /// Shows each requested view model on a new activity in front of the others, as the Android
     /// presenter does: the view is the activity of the view assembly named like the view model
-    /// without "Model"; a view model with no such view gets a plain activity. Closing removes the
-    /// front activity.
+    /// without "Model"; a view model with no such view gets a plain activity. As on Android, the
+    /// activity is created first and loads its view model in OnCreate, and a screen that is asked
+    /// for meanwhile (from the view model's Start, say) opens once that one is in front. Closing
+    /// removes the front activity.
     /// </summary>
     public class MvxAndroidViewPresenter : IMvxViewDispatcher
     {
@@ -112,6 +114,8 @@ namespace MvvmCross.Droid.Views
         private readonly Application _application;
         private readonly Assembly _viewAssembly;
         private readonly Stack<(Activity Activity, IMvxViewModel ViewModel)> _screens = new Stack<(Activity, IMvxViewModel)>();
+        private readonly Queue<Action> _pending = new Queue<Action>();
+        private bool _busy;
 
         public MvxAndroidViewPresenter(Instrumentation instrumentation, Application application)
         {
@@ -120,51 +124,75 @@ namespace MvvmCross.Droid.Views
             _viewAssembly = application.GetType().Assembly;
         }
 
-        public Activity Current => _screens.Count > 0 ? _screens.Peek().Activity : null;
+        public Activity Current { get { lock (_pending) return _screens.Count > 0 ? _screens.Peek().Activity : null; } }
 
-        public bool ShowViewModel(MvxViewModelRequest request)
+        public bool ShowViewModel(MvxViewModelRequest request) => Run(() => Show(request));
+
+        public bool ChangePresentation(MvxPresentationHint hint) => Run(() => Close(hint));
+
+        /// <summary>The main thread's queue: each change runs after the one before it has finished.</summary>
+        private bool Run(Action change)
         {
-            Mvx.TaggedTrace("mvxPresenter", "Showing {0}", request.ViewModelType.Name);
-            var viewModel = MvxViewModelLoader.LoadViewModel(request);
-            var viewType = _viewAssembly.GetTypes().FirstOrDefault(t => t.Name == request.ViewModelType.Name.Replace("ViewModel", "View") && typeof(Activity).IsAssignableFrom(t));
-            var activity = _instrumentation.NewActivity(viewType ?? typeof(Activity), _application);
-            if (activity is IMvxAndroidView view) view.ViewModel = viewModel;
-            if (_screens.Count > 0) Pause(_screens.Peek());
-            _screens.Push((activity, viewModel));
-            _instrumentation.CallActivityOnCreate(activity, null);
-            Resume(_screens.Peek());
-            return true;
+            lock (_pending)
+            {
+                _pending.Enqueue(change);
+                if (_busy) return true;
+                _busy = true;
+            }
+            while (true)
+            {
+                Action next;
+                lock (_pending)
+                {
+                    if (_pending.Count == 0) { _busy = false; return true; }
+                    next = _pending.Dequeue();
+                }
+                next();
+            }
         }
 
-        public bool ChangePresentation(MvxPresentationHint hint)
+        /// <summary>As on Android: the front activity pauses, the new one is created, starts and resumes, then the old one stops.</summary>
+        private void Show(MvxViewModelRequest request)
         {
-            if (hint is MvxClosePresentationHint close && _screens.Count > 0 && _screens.Peek().ViewModel == close.ViewModelToClose)
+            Mvx.TaggedTrace("mvxPresenter", "Showing {0}", request.ViewModelType.Name);
+            var viewType = _viewAssembly.GetTypes().FirstOrDefault(t => t.Name == request.ViewModelType.Name.Replace("ViewModel", "View") && typeof(Activity).IsAssignableFrom(t));
+            var activity = _instrumentation.NewActivity(viewType ?? typeof(Activity), _application);
+            var view = activity as IMvxAndroidView;
+            if (view != null) view.Request = request;
+            var previous = Current;
+            if (previous != null) _instrumentation.CallActivityOnPause(previous);
+            _instrumentation.CallActivityOnCreate(activity, null);
+            var viewModel = view != null ? view.ViewModel : MvxViewModelLoader.LoadViewModel(request);
+            lock (_pending) _screens.Push((activity, viewModel));
+            Foreground();
+            if (previous != null) _instrumentation.CallActivityOnStop(previous);
+        }
+
+        private void Close(MvxPresentationHint hint)
+        {
+            if (hint is MvxClosePresentationHint close && Current is Activity front && _screens.Peek().ViewModel == close.ViewModelToClose)
             {
                 Mvx.TaggedTrace("mvxPresenter", "Closing {0}", close.ViewModelToClose.GetType().Name);
-                var screen = _screens.Pop();
-                Pause(screen);
-                if (_screens.Count > 0) Resume(_screens.Peek());
-                _instrumentation.CallActivityOnDestroy(screen.Activity);
+                _instrumentation.CallActivityOnPause(front);
+                lock (_pending) _screens.Pop();
+                if (Current != null) Foreground();
+                _instrumentation.CallActivityOnStop(front);
+                _instrumentation.CallActivityOnDestroy(front);
             }
-            return true;
         }
 
         /// <summary>The user leaves the app: the front activity pauses and stops.</summary>
-        public void Background() => Pause(_screens.Peek());
-
-        /// <summary>The user returns: the front activity starts and resumes again.</summary>
-        public void Foreground() => Resume(_screens.Peek());
-
-        private void Resume((Activity Activity, IMvxViewModel ViewModel) screen)
+        public void Background()
         {
-            _instrumentation.CallActivityOnStart(screen.Activity);
-            _instrumentation.CallActivityOnResume(screen.Activity);
+            _instrumentation.CallActivityOnPause(Current);
+            _instrumentation.CallActivityOnStop(Current);
         }
 
-        private void Pause((Activity Activity, IMvxViewModel ViewModel) screen)
+        /// <summary>The user returns: the front activity starts and resumes again.</summary>
+        public void Foreground()
         {
-            _instrumentation.CallActivityOnPause(screen.Activity);
-            _instrumentation.CallActivityOnStop(screen.Activity);
+            _instrumentation.CallActivityOnStart(Current);
+            _instrumentation.CallActivityOnResume(Current);
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
 using ObdeNo.Core;
 using Xunit;
@@ -145,12 +146,22 @@ namespace Tests.ObdeNoCore
         }
 
         [Fact]
+        public void AReportWithoutDescriptionIsRefusedWithTheFieldNamedInTheError()
+        {
+            Platform.Start();
+            var details = (DamageReportDetailsViewModel)MvxViewModelLoader.LoadViewModel(new MvxViewModelRequest(typeof(DamageReportDetailsViewModel), null, null));
+            details.OnSendCommand.Execute();
+            Assert.Equal("Description is required. Description may have at most 4000 characters", details.Error);
+            Assert.Contains("Please select a machine first.", Assert.Single(Platform.Alerts));
+        }
+
+        [Fact]
         public async Task AppInfoAndNewsComeFromTheServiceAndTheInfoFallsBackToTheResource()
         {
             Platform.Start();
             var appInfo = Mvx.Resolve<IAppInfoProcessService>();
             Assert.Equal("+49 000 000", (await appInfo.GetAppInfo()).App.Phone);
-            var news = await appInfo.GetAppNews("en", 1, 5);
+            var news = await appInfo.GetAppNews("en", 2, 5);
             Assert.Equal(2, news.TotalRecordCount);
             Assert.Equal("Damage reports", Assert.Single(news.Response).Title);
 

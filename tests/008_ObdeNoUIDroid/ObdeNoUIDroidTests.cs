@@ -75,6 +75,42 @@ namespace Tests.ObdeNoUIDroid
         }
 
         [Fact]
+        public async Task TheDashboardInFrontOffersLoginAndSymbolsThenTheMachinesScenariosAfterSigningIn()
+        {
+            Tests.ObdeNoCore.Platform.UseBackend();
+            var instrumentation = new Instrumentation();
+            var application = instrumentation.NewApplication(typeof(MainApplication));
+            var presenter = new MvxAndroidViewPresenter(instrumentation, application);
+            Launch(instrumentation, application, presenter);
+            var dashboard = Assert.IsType<DashboardView>(presenter.Current).ViewModel;
+            await WaitFor(() => !dashboard.DashboardViewItems.OfType<DashboardViewPlaceholderViewItem>().Any());
+            var login = Assert.IsType<LoginViewItem>(dashboard.DashboardViewItems[0]);
+            Assert.Equal("Symbols", Assert.IsType<DashboardViewItem>(Assert.Single(dashboard.DashboardViewItems.Skip(1))).Title);
+
+            dashboard.ItemClickCommand.Execute(login);
+            await WaitFor(() => presenter.Current is DashboardView view && view.ViewModel != dashboard);
+            dashboard = ((DashboardView)presenter.Current).ViewModel;
+            await WaitFor(() => dashboard.DashboardViewItems.All(item => item is DashboardViewItem));
+            Assert.Equal(new[] { "Symbols", "Find the air filter", "Manuals" }, dashboard.DashboardViewItems.Select(item => ((DashboardViewItem)item).Title));
+        }
+
+        [Fact]
+        public async Task TheNewsScreenLoadsItsFirstPageOldestFirstOnceShown()
+        {
+            Tests.ObdeNoCore.Platform.UseBackend();
+            var instrumentation = new Instrumentation();
+            var application = instrumentation.NewApplication(typeof(MainApplication));
+            var presenter = new MvxAndroidViewPresenter(instrumentation, application);
+            Launch(instrumentation, application, presenter);
+            presenter.ShowViewModel(new MvxViewModelRequest(typeof(NewsViewModel), null, null));
+            var news = Assert.IsType<NewsView>(presenter.Current).ViewModel;
+            await WaitFor(() => news.HasNewsInCurrentPage);
+            Assert.Equal(new[] { "New symbols", "Damage reports" }, news.News.Select(item => ((NewsViewItem)item).Title));
+            news.CloseCommand.Execute();
+            Assert.IsType<DashboardView>(presenter.Current);
+        }
+
+        [Fact]
         public async Task AnArScenarioRunsTheSceneOnItsArStepUntilTheObjectIsDetected()
         {
             Tests.ObdeNoCore.Platform.UseBackend();

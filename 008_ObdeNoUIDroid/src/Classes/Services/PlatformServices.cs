@@ -69,15 +69,24 @@ namespace ObdeNo.UI.Droid.Classes.Services
 
     public class DroidLocaleService : INMLocaleService
     {
-        public string LanguageCode => CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
+        public string LanguageCode => CultureInfo.CurrentCulture.Name.Length > 0 ? CultureInfo.CurrentCulture.TwoLetterISOLanguageName : "en";
         public string CountryCode => new RegionInfo(CultureInfo.CurrentCulture.Name.Length > 0 ? CultureInfo.CurrentCulture.Name : "en-US").TwoLetterISORegionName;
     }
 
-    /// <summary>No string table ships with the app, so a key stands for its own text.</summary>
+    /// <summary>The texts of the app's string resources (Resources/values/strings.xml), by name.</summary>
     public class DroidStringsService : INMStringsService
     {
-        public string PreferredLanguage { get; set; } = CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
-        public string GetString(string key) => key;
+        readonly Dictionary<string, string> _strings = new Dictionary<string, string>();
+
+        public DroidStringsService()
+        {
+            using var stream = typeof(DroidStringsService).Assembly.GetManifestResourceStream("strings.xml");
+            foreach (var text in XDocument.Load(stream).Root.Elements("string"))
+                _strings[(string)text.Attribute("name")] = text.Value;
+        }
+
+        public string PreferredLanguage { get; set; } = new DroidLocaleService().LanguageCode;
+        public string GetString(string key) => _strings[key];
     }
 
     /// <summary>A preferences file: string values by key, written through on every change.</summary>

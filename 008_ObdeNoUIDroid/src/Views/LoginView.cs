@@ -1,0 +1,10 @@
+using Android.App;
+using ObdeNo.Core;
+
+namespace ObdeNo.UI.Droid
+{
+    [Activity]
+    public class LoginView : CyleDorActivity<LoginViewModel>
+    {
+    }
+}
