@@ -2,7 +2,8 @@
  * Plain stand-in for Android's camera, graphics and RenderScript parts, with no device: one back
  * camera whose capture session hands every ImageReader target a YUV_420_888 frame of a plain red
  * image, about every 50 ms, on the reader's handler thread. Bitmaps hold real pixels, matrices
- * transform them, and the YUV to RGB intrinsic converts NV21 data for real.
+ * transform them, a canvas draws paths on them and they encode as JPEG or PNG (SkiaSharp), and
+ * the YUV to RGB intrinsic converts NV21 data for real.
  */
 using System;
 using System.Collections.Concurrent;
@@ -111,7 +112,35 @@ namespace Android.Graphics
         public int Width { get; }
         public int Height { get; }
 
+        public enum CompressFormat { Jpeg, Png }
+
         public int GetPixel(int x, int y) => Pixels[y * Width + x];
+
+        public Bitmap Copy(Config config, bool isMutable)
+        {
+            var copy = new Bitmap(Width, Height);
+            Array.Copy(Pixels, copy.Pixels, Pixels.Length);
+            return copy;
+        }
+
+        /// <summary>Writes the bitmap to the stream as a JPEG or PNG image (through SkiaSharp).</summary>
+        public bool Compress(CompressFormat format, int quality, System.IO.Stream stream)
+        {
+            using var skia = ToSkia();
+            using var data = skia.Encode(format == CompressFormat.Png ? SkiaSharp.SKEncodedImageFormat.Png : SkiaSharp.SKEncodedImageFormat.Jpeg, quality);
+            data.SaveTo(stream);
+            return true;
+        }
+
+        /// <summary>ARGB ints are BGRA bytes in memory (little-endian), SkiaSharp's Bgra8888.</summary>
+        internal SkiaSharp.SKBitmap ToSkia()
+        {
+            var skia = new SkiaSharp.SKBitmap(new SkiaSharp.SKImageInfo(Width, Height, SkiaSharp.SKColorType.Bgra8888, SkiaSharp.SKAlphaType.Unpremul));
+            System.Runtime.InteropServices.Marshal.Copy(Pixels, 0, skia.GetPixels(), Pixels.Length);
+            return skia;
+        }
+
+        internal void CopyFrom(SkiaSharp.SKBitmap skia) => System.Runtime.InteropServices.Marshal.Copy(skia.GetPixels(), Pixels, 0, Pixels.Length);
 
         public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height);
 
@@ -142,9 +171,7 @@ namespace Android.Graphics
             using var decoded = SkiaSharp.SKBitmap.Decode(new ReadOnlySpan<byte>(data, offset, length));
             if (decoded == null) return null;
             var bitmap = new Bitmap(decoded.Width, decoded.Height);
-            for (int y = 0; y < decoded.Height; y++)
-                for (int x = 0; x < decoded.Width; x++)
-                    bitmap.Pixels[y * decoded.Width + x] = (int)(uint)decoded.GetPixel(x, y);
+            using (var argb = decoded.Copy(SkiaSharp.SKColorType.Bgra8888)) bitmap.CopyFrom(argb);
             return bitmap;
         }
     }
@@ -360,6 +387,9 @@ namespace Android.Hardware.Camera2
     /// <summary>A repeating request sends a plain red frame (Y 82, U 90, V 240) to its reader targets until aborted.</summary>
     public class CameraCaptureSession : Java.Lang.Object
     {
+        /// <summary>The colour of the plain image that the camera films, in YUV.</summary>
+        internal const byte FrameY = 82, FrameU = 90, FrameV = 240;
+
         private Timer _repeating;
 
         public abstract class StateCallback : Java.Lang.Object
@@ -374,11 +404,69 @@ namespace Android.Hardware.Camera2
         {
             _repeating?.Dispose();
             var readers = request.Targets.Where(t => t.Reader != null).Select(t => t.Reader).ToList();
-            _repeating = new Timer(_ => readers.ForEach(r => r.QueueFrame(82, 90, 240)), null, 0, 50);
+            _repeating = new Timer(_ => readers.ForEach(r => r.QueueFrame(FrameY, FrameU, FrameV)), null, 0, 50);
             return 0;
         }
 
         public void AbortCaptures() => _repeating?.Dispose();
+    }
+}
+
+namespace Android.Graphics
+{
+    public struct Color
+    {
+        private readonly int _argb;
+        public Color(int argb) { _argb = argb; }
+        public int ToArgb() => _argb;
+    }
+
+    public class Path
+    {
+        internal readonly SkiaSharp.SKPath Skia = new SkiaSharp.SKPath();
+        public void MoveTo(float x, float y) => Skia.MoveTo(x, y);
+        public void LineTo(float x, float y) => Skia.LineTo(x, y);
+    }
+
+    public class Paint
+    {
+        public enum Style { Fill, Stroke }
+        public enum Cap { Butt, Round, Square }
+        public enum Join { Miter, Round, Bevel }
+
+        private Style _style;
+
+        public Color Color { get; set; }
+        public float StrokeWidth { get; set; }
+        public Cap StrokeCap { get; set; }
+        public Join StrokeJoin { get; set; }
+        public void SetStyle(Style style) => _style = style;
+
+        internal SkiaSharp.SKPaint ToSkia() => new SkiaSharp.SKPaint
+        {
+            Color = new SkiaSharp.SKColor((uint)Color.ToArgb()),
+            StrokeWidth = StrokeWidth,
+            StrokeCap = (SkiaSharp.SKStrokeCap)StrokeCap,
+            StrokeJoin = (SkiaSharp.SKStrokeJoin)StrokeJoin,
+            Style = _style == Style.Stroke ? SkiaSharp.SKPaintStyle.Stroke : SkiaSharp.SKPaintStyle.Fill,
+        };
+    }
+
+    /// <summary>Draws onto the pixels of its bitmap (through SkiaSharp).</summary>
+    public class Canvas
+    {
+        private readonly Bitmap _bitmap;
+
+        public Canvas(Bitmap bitmap) { _bitmap = bitmap; }
+
+        public void DrawPath(Path path, Paint paint)
+        {
+            using var target = _bitmap.ToSkia();
+            using (var canvas = new SkiaSharp.SKCanvas(target))
+            using (var skiaPaint = paint.ToSkia())
+                canvas.DrawPath(path.Skia, skiaPaint);
+            _bitmap.CopyFrom(target);
+        }
     }
 }
 
@@ -440,10 +528,15 @@ namespace Android.Renderscripts
                 for (int x = 0; x < width; x++)
                 {
                     int chroma = width * height + (y / 2) * width + (x / 2) * 2;
-                    float luma = 1.164f * (nv21[y * width + x] - 16), v = nv21[chroma] - 128, u = nv21[chroma + 1] - 128;
-                    int r = Clamp(luma + 1.596f * v), g = Clamp(luma - 0.813f * v - 0.391f * u), b = Clamp(luma + 2.018f * u);
-                    aout.Pixels[y * width + x] = unchecked((int)0xFF000000) | (r << 16) | (g << 8) | b;
+                    aout.Pixels[y * width + x] = ToArgb(nv21[y * width + x], nv21[chroma + 1], nv21[chroma]);
                 }
+        }
+
+        internal static int ToArgb(byte y, byte u, byte v)
+        {
+            float luma = 1.164f * (y - 16);
+            int r = Clamp(luma + 1.596f * (v - 128)), g = Clamp(luma - 0.813f * (v - 128) - 0.391f * (u - 128)), b = Clamp(luma + 2.018f * (u - 128));
+            return unchecked((int)0xFF000000) | (r << 16) | (g << 8) | b;
         }
 
         private static int Clamp(float value) => (int)Math.Max(0, Math.Min(255, Math.Round(value)));

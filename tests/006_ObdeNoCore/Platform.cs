@@ -26,9 +26,15 @@ namespace Tests.ObdeNoCore
             UseBackend();
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "obdeno-tests", Guid.NewGuid().ToString("N")));
             Mvx.ClearAll();
+            CaptureAlerts();
+            new Setup(new Context()).Initialize();
+        }
+
+        /// <summary>From now on, the alerts that the app shows are collected in Alerts.</summary>
+        public static void CaptureAlerts()
+        {
             var alerts = Alerts = new List<string>();
             Mvx.TraceWriter = line => { if (line.StartsWith("mvx:Diagnostic: Alert: ")) lock (alerts) alerts.Add(line); };
-            new Setup(new Context()).Initialize();
         }
 
         /// <summary>Hosts the backend replacement once and points the app's addresses at it.</summary>

@@ -20,6 +20,7 @@ using ObdeNo.UI.Droid.Classes.Widget;
 using Org.Json;
 using QuasaDex.Core.Core;
 using Xunit;
+using Path = System.IO.Path;
 
 namespace Tests.ObdeNoUIDroid
 {
@@ -42,12 +43,24 @@ namespace Tests.ObdeNoUIDroid
         {
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "obdeno-tests", Guid.NewGuid().ToString("N")));
             Mvx.ClearAll();
+            Tests.ObdeNoCore.Platform.CaptureAlerts();
             Mvx.RegisterSingleton(presenter);
             var splash = instrumentation.NewActivity(typeof(SplashScreen), application);
             instrumentation.CallActivityOnCreate(splash, null);
             instrumentation.CallActivityOnStart(splash);
             instrumentation.CallActivityOnResume(splash);
             return splash;
+        }
+
+        /// <summary>Launches the app against the backend replacement with the Android presenter, as the host does.</summary>
+        private static MvxAndroidViewPresenter LaunchWithPresenter()
+        {
+            Tests.ObdeNoCore.Platform.UseBackend();
+            var instrumentation = new Instrumentation();
+            var application = instrumentation.NewApplication(typeof(MainApplication));
+            var presenter = new MvxAndroidViewPresenter(instrumentation, application);
+            Launch(instrumentation, application, presenter);
+            return presenter;
         }
 
         private static async Task WaitFor(Func<bool> condition)
@@ -77,11 +90,7 @@ namespace Tests.ObdeNoUIDroid
         [Fact]
         public async Task TheDashboardInFrontOffersLoginAndSymbolsThenTheMachinesScenariosAfterSigningIn()
         {
-            Tests.ObdeNoCore.Platform.UseBackend();
-            var instrumentation = new Instrumentation();
-            var application = instrumentation.NewApplication(typeof(MainApplication));
-            var presenter = new MvxAndroidViewPresenter(instrumentation, application);
-            Launch(instrumentation, application, presenter);
+            var presenter = LaunchWithPresenter();
             var dashboard = Assert.IsType<DashboardView>(presenter.Current).ViewModel;
             await WaitFor(() => !dashboard.DashboardViewItems.OfType<DashboardViewPlaceholderViewItem>().Any());
             var login = Assert.IsType<LoginViewItem>(dashboard.DashboardViewItems[0]);
@@ -97,11 +106,7 @@ namespace Tests.ObdeNoUIDroid
         [Fact]
         public async Task TheNewsScreenLoadsItsFirstPageOldestFirstOnceShown()
         {
-            Tests.ObdeNoCore.Platform.UseBackend();
-            var instrumentation = new Instrumentation();
-            var application = instrumentation.NewApplication(typeof(MainApplication));
-            var presenter = new MvxAndroidViewPresenter(instrumentation, application);
-            Launch(instrumentation, application, presenter);
+            var presenter = LaunchWithPresenter();
             presenter.ShowViewModel(new MvxViewModelRequest(typeof(NewsViewModel), null, null));
             var news = Assert.IsType<NewsView>(presenter.Current).ViewModel;
             await WaitFor(() => news.HasNewsInCurrentPage);
@@ -113,11 +118,7 @@ namespace Tests.ObdeNoUIDroid
         [Fact]
         public async Task AnArScenarioRunsTheSceneOnItsArStepUntilTheObjectIsDetected()
         {
-            Tests.ObdeNoCore.Platform.UseBackend();
-            var instrumentation = new Instrumentation();
-            var application = instrumentation.NewApplication(typeof(MainApplication));
-            var presenter = new MvxAndroidViewPresenter(instrumentation, application);
-            Launch(instrumentation, application, presenter);
+            var presenter = LaunchWithPresenter();
             await Tests.ObdeNoCore.Platform.Login();
             await Mvx.Resolve<IMachinesProcessService>().UpdateMachines();
 
@@ -137,6 +138,91 @@ namespace Tests.ObdeNoUIDroid
             view.ViewModel.OnNextStepCommand.Execute();
             await WaitFor(() => view.ViewModel.View == CurrentView.Finished);
             Assert.Empty(ArchitectView.Running);
+        }
+
+        /// <summary>Signs in and opens "report damage" for the selected machine, with the gallery in a new folder.</summary>
+        private static async Task<(MvxAndroidViewPresenter Presenter, DamageReportDetailsViewModel Details, string Pictures)> OpenNewDamageReport()
+        {
+            var presenter = LaunchWithPresenter();
+            string pictures = Path.Combine(Path.GetTempPath(), "obdeno-tests", Guid.NewGuid().ToString("N"), "Pictures");
+            Environment.SetEnvironmentVariable("OBDENO_PICTURES", Directory.CreateDirectory(pictures).FullName);
+            await Tests.ObdeNoCore.Platform.Login();
+            await Mvx.Resolve<IMachinesProcessService>().UpdateMachines();
+            presenter.ShowViewModel(new MvxViewModelRequest(typeof(DamageReportDetailsViewModel), null, null));
+            return (presenter, Assert.IsType<DamageReportDetailsView>(presenter.Current).ViewModel, pictures);
+        }
+
+        private static void AddFile(DamageReportDetailsViewModel details, int provider) =>
+            details.SelectInputProvider.Execute(details.InputProviders[provider]);
+
+        [Fact]
+        public async Task EachInputProviderAddsAStoredFileToTheReportAndAnEmptyGalleryIsACancelledPick()
+        {
+            var (_, details, pictures) = await OpenNewDamageReport();
+            Assert.Null(await details.InputProviders[2].GetFile());
+            using (var picture = File.Create(Path.Combine(pictures, "dent.png")))
+                Bitmap.CreateBitmap(40, 30, Bitmap.Config.Argb8888).Compress(Bitmap.CompressFormat.Png, 100, picture);
+
+            for (int provider = 0; provider < 3; provider++)
+            {
+                AddFile(details, provider);
+                await WaitFor(() => details.Documents.Count == provider + 1);
+            }
+            Assert.Equal(new[] { "image/jpeg", "video/x-motion-jpeg", "image/png" }, details.Documents.Select(document => document.FileType));
+            Assert.Equal("dent.png", details.Documents[2].FileName);
+            Assert.All(details.Documents, document => Assert.Equal(new FileInfo(document.FileId).Length, document.FileLength));
+            Assert.All(details.Documents, document => Assert.True(document.FileLength > 0));
+        }
+
+        [Fact]
+        public async Task ASavedDrawingIsANewImageWithTheStrokeInItsColourThatReplacesTheDocument()
+        {
+            var (presenter, details, pictures) = await OpenNewDamageReport();
+            using (var picture = File.Create(Path.Combine(pictures, "dent.png")))
+                Bitmap.CreateBitmap(100, 60, Bitmap.Config.Argb8888).Compress(Bitmap.CompressFormat.Png, 100, picture);
+            AddFile(details, 2);
+            await WaitFor(() => details.Documents.Count == 1);
+            string original = details.Documents[0].FileId;
+
+            details.EditImage(details.Documents[0]);
+            var draw = Assert.IsType<DrawView>(presenter.Current).ViewModel;
+            draw.Scale = 2;
+            draw.ViewPosition = new[] { 10f, 20f };
+            draw.DrawableElements.Add(new DrawableElement { Points = { new[] { 30f, 60f }, new[] { 190f, 60f } }, Color = draw.CurrentColor, LineWidth = 8 });
+            draw.SaveCommand.Execute();
+            await WaitFor(() => presenter.Current is DamageReportDetailsView);
+
+            var document = Assert.Single(DamageReportDetailsViewModel.Instance.Documents);
+            Assert.NotEqual(original, document.FileId);
+            Assert.Equal("image/png", document.FileType);
+            byte[] data = File.ReadAllBytes(document.FileId);
+            var drawn = BitmapFactory.DecodeByteArray(data, 0, data.Length);
+            Assert.Equal(unchecked((int)0xFFFFFF00), drawn.GetPixel(50, 20));
+            Assert.Equal(0, drawn.GetPixel(50, 25));
+            Assert.Equal(0, drawn.GetPixel(5, 20));
+        }
+
+        [Fact]
+        public async Task ASentReportArrivesWithItsFilesAndTheProgressReachesTheTotal()
+        {
+            var (presenter, details, _) = await OpenNewDamageReport();
+            AddFile(details, 0);
+            await WaitFor(() => details.Documents.Count == 1);
+            details.DamageReport.Description = "Cracked window";
+            details.OnSendCommand.Execute();
+            Assert.Contains($"({Math.Round(details.Documents[0].FileLength / 1024.0, 2)} KB)", Tests.ObdeNoCore.Platform.Alerts.Last());
+
+            var progress = new List<int>();
+            details.PropertyChanged += (s, e) => { if (e.PropertyName == "SendingProgressInPercentage") progress.Add(details.SendingProgressInPercentage); };
+            details.SendCommand.Execute();
+            await WaitFor(() => presenter.Current is DashboardView);
+            Assert.Equal(100, progress.Last());
+
+            using var client = new System.Net.Http.HttpClient();
+            client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", Mvx.Resolve<IAuthorizationProcessService>().CreateAuthorizationBearerValue());
+            var reports = Newtonsoft.Json.Linq.JArray.Parse(await client.GetStringAsync(StringConstants.BackendBaseURL + "LivingSemanticPlatform/services/arsguide/damageReports/M-1001"));
+            var report = reports.Single(r => (string)r["description"] == "Cracked window");
+            Assert.Equal(details.Documents[0].FileLength, (long)Assert.Single(report["files"])["length"]);
         }
 
         private static string JsonConvertPath(string path) => Newtonsoft.Json.JsonConvert.SerializeObject(path);

@@ -1,6 +1,6 @@
 /*
  * The Android side of the QuasaDex and core services that Setup registers: device, network, locale,
- * strings, preferences, alerts, sign-in browser, files and HTTP. Preferences are kept as JSON files
+ * strings, preferences, alerts, sign-in browser, gallery and camera files, drawings and HTTP. Preferences are kept as JSON files
  * in the app's own folder; alerts are written to the log, as there is no screen to show them on.
  */
 using System;
@@ -14,6 +14,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using Android.Graphics;
+using Android.Provider;
 using Android.Views;
 using IdentityModel.OidcClient.Browser;
 using MvvmCross.Platform;
@@ -33,6 +34,7 @@ using QuasaDex.Network.Core.Reachability;
 using QuasaDex.Resources.Core.Color;
 using QuasaDex.Resources.Core.I18n;
 using QuasaDex.Security.Core.SecureStorage;
+using Path = System.IO.Path;
 
 namespace ObdeNo.UI.Droid.Classes.Services
 {
@@ -205,17 +207,56 @@ namespace ObdeNo.UI.Droid.Classes.Services
     }
 
     /// <summary>
-    /// File ids are paths. There is no gallery, camera or canvas on the host, so picking, recording
-    /// and drawing end as if the user had cancelled them.
+    /// Picks images in the device's gallery and takes photos and videos with its camera app (see
+    /// MediaStore); each file is stored in the app's files folder, and its path there is its id.
+    /// Saving a drawing draws the strokes onto a copy of the image and stores it as a new PNG file.
     /// </summary>
     public class DroidFilePickerService : IFilePickerService
     {
-        public Task<PickedFile> GetPickedFileAsync() => Task.FromResult<PickedFile>(null);
-        public Task<PickedFile> RecordImageAsync() => Task.FromResult<PickedFile>(null);
-        public Task<PickedFile> RecordVideoAsync() => Task.FromResult<PickedFile>(null);
+        const string DocumentsFolder = "documents";
+
+        public Task<PickedFile> GetPickedFileAsync() => Task.Run(() =>
+        {
+            var picked = MediaStore.PickImage();
+            if (picked == null) return null;
+            return Store(Path.GetFileName(picked.Value.Path), picked.Value.MimeType, output => { using var input = File.OpenRead(picked.Value.Path); input.CopyTo(output); });
+        });
+
+        public Task<PickedFile> RecordImageAsync() => Task.Run(() => Store($"IMG_{DateTime.Now:yyyyMMdd_HHmmss}.jpg", "image/jpeg", MediaStore.TakePhoto));
+        public Task<PickedFile> RecordVideoAsync() => Task.Run(() => Store($"VID_{DateTime.Now:yyyyMMdd_HHmmss}.mjpeg", "video/x-motion-jpeg", MediaStore.RecordVideo));
         public Stream GetStreamFromId(string fileId) => ExistsFile(fileId) ? File.OpenRead(fileId) : null;
         public bool ExistsFile(string fileId) => File.Exists(fileId);
-        public Task<PickedFile> SaveImage(string fileId, ICollection<DrawableElement> drawables, float scale, float[] viewPosition) => Task.FromResult<PickedFile>(null);
+
+        /// <summary>The view shows the image scaled by scale with its top left corner at viewPosition, so a point of the view lies at (point - viewPosition) / scale in the image.</summary>
+        public Task<PickedFile> SaveImage(string fileId, ICollection<DrawableElement> drawables, float scale, float[] viewPosition) => Task.Run(() =>
+        {
+            byte[] data = File.ReadAllBytes(fileId);
+            Bitmap image = BitmapFactory.DecodeByteArray(data, 0, data.Length).Copy(Bitmap.Config.Argb8888, true);
+            var canvas = new Canvas(image);
+            foreach (var drawable in drawables)
+            {
+                var paint = new Paint { Color = new Color(drawable.Color.ARGB), StrokeWidth = drawable.LineWidth / scale, StrokeCap = Paint.Cap.Round, StrokeJoin = Paint.Join.Round };
+                paint.SetStyle(Paint.Style.Stroke);
+                var path = new Android.Graphics.Path();
+                for (int i = 0; i < drawable.Points.Count; i++)
+                {
+                    float x = (drawable.Points[i][0] - viewPosition[0]) / scale, y = (drawable.Points[i][1] - viewPosition[1]) / scale;
+                    if (i == 0) path.MoveTo(x, y); else path.LineTo(x, y);
+                }
+                canvas.DrawPath(path, paint);
+            }
+            return Store(Path.GetFileNameWithoutExtension(fileId) + "_drawn.png", "image/png", output => image.Compress(Bitmap.CompressFormat.Png, 100, output));
+        });
+
+        /// <summary>Writes a new file under a name of its own, so that no file is overwritten.</summary>
+        static PickedFile Store(string fileName, string mimeType, Action<Stream> write)
+        {
+            var fileStore = Mvx.Resolve<IMvxFileStore>();
+            string storedPath = Path.Combine(DocumentsFolder, Guid.NewGuid().ToString("N") + Path.GetExtension(fileName));
+            using (var output = fileStore.OpenWrite(storedPath)) write(output);
+            string fileId = fileStore.NativePath(storedPath);
+            return new PickedFile { FileId = fileId, FileName = fileName, FileType = mimeType, FileLength = new FileInfo(fileId).Length };
+        }
     }
 
     /// <summary>The host has no permission prompt or settings screen: every permission counts as granted.</summary>
