@@ -208,7 +208,7 @@ namespace Tests.ObdeNoUIDroid
             var (presenter, details, _) = await OpenNewDamageReport();
             AddFile(details, 0);
             await WaitFor(() => details.Documents.Count == 1);
-            details.DamageReport.Description = "Cracked window";
+            details.DamageReport.Description = "Dented door";
             details.OnSendCommand.Execute();
             Assert.Contains($"({Math.Round(details.Documents[0].FileLength / 1024.0, 2)} KB)", Tests.ObdeNoCore.Platform.Alerts.Last());
 
@@ -221,7 +221,7 @@ namespace Tests.ObdeNoUIDroid
             using var client = new System.Net.Http.HttpClient();
             client.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", Mvx.Resolve<IAuthorizationProcessService>().CreateAuthorizationBearerValue());
             var reports = Newtonsoft.Json.Linq.JArray.Parse(await client.GetStringAsync(StringConstants.BackendBaseURL + "LivingSemanticPlatform/services/arsguide/damageReports/M-1001"));
-            var report = reports.Single(r => (string)r["description"] == "Cracked window");
+            var report = reports.Single(r => (string)r["description"] == "Dented door");
             Assert.Equal(details.Documents[0].FileLength, (long)Assert.Single(report["files"])["length"]);
         }
 
