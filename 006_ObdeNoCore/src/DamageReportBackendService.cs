@@ -62,7 +62,7 @@ namespace ObdeNo.Core
             });
         }
 
-        /// <summary>A document's file, sent in pieces; each piece adds to the progress and publishes it.</summary>
+        /// <summary>A document's file, sent in pieces; each piece adds to the report's progress message and publishes it again.</summary>
         private class DocumentContent : HttpContent
         {
             private readonly Stream _file;
@@ -86,7 +86,7 @@ namespace ObdeNo.Core
                 {
                     await stream.WriteAsync(buffer, 0, read, _cancellationToken).ConfigureAwait(false);
                     _progress.CurrentProgress += read;
-                    _messenger.Publish(new UpdateProgressMessage(this, _progress.CurrentProgress, _progress.TotalProgress));
+                    _messenger.Publish(_progress);
                 }
             }
 

@@ -155,7 +155,7 @@ namespace MvvmCross.Droid.Views
     public interface IMvxAndroidView : IMvxBindingContextOwner
     {
         MvxViewModelRequest Request { get; set; }
-        IMvxViewModel ViewModel { get; set; }
+        IMvxViewModel ViewModel { get; }
     }
 }
 
@@ -182,11 +182,7 @@ namespace MvvmCross.Droid.Support.V7.AppCompat
             if (ViewModel == null && Request != null) ViewModel = (TViewModel)MvxViewModelLoader.LoadViewModel(Request);
         }
 
-        IMvxViewModel IMvxAndroidView.ViewModel
-        {
-            get => ViewModel;
-            set => ViewModel = (TViewModel)value;
-        }
+        IMvxViewModel IMvxAndroidView.ViewModel => ViewModel;
     }
 }
 

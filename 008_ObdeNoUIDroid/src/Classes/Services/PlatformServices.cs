@@ -1,7 +1,8 @@
 /*
  * The Android side of the QuasaDex and core services that Setup registers: device, network, locale,
- * strings, preferences, alerts, sign-in browser, gallery and camera files, drawings and HTTP. Preferences are kept as JSON files
- * in the app's own folder; alerts are written to the log, as there is no screen to show them on.
+ * strings, preferences, alerts, sign-in browser, gallery and camera files, drawings and HTTP.
+ * Preferences are kept as JSON files in the app's own folder; alerts are written to the log, as
+ * there is no screen to show them on.
  */
 using System;
 using System.Collections.Generic;
