@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Org.Opencv.Core;
@@ -96,6 +97,25 @@ namespace Tests.OrgOpencv
             Assert.Equal(1, net.GetLayersCount("ReLU"));
             net.SetInput(Dnn.BlobFromImage(Square(8, 2, 2, 4)));
             Assert.NotNull(net.Forward());
+
+            // Lists that the Java side fills come back to the caller.
+            var outputs = new List<Mat>();
+            net.Forward(outputs);
+            Assert.Single(outputs);
+            var types = new List<string>();
+            net.GetLayerTypes(types);
+            Assert.Contains("ReLU", types);
+            var images = new List<Mat>();
+            Dnn.ImagesFromBlob(Dnn.BlobFromImages(new List<Mat> { Square(8, 2, 2, 4), Square(8, 1, 1, 2) }), images);
+            Assert.Equal(2, images.Count);
+        }
+
+        [Fact]
+        public void MserFindsTheSquareAsARegion()
+        {
+            var regions = new List<MatOfPoint>();
+            MSER.Create().DetectRegions(Square(64, 16, 16, 32), regions, new MatOfRect());
+            Assert.NotEmpty(regions);
         }
 
         [Fact]

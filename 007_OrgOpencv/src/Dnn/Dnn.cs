@@ -225,15 +225,20 @@ namespace Org.Opencv.Dnn
 		[global::Android.Runtime.Register ("imagesFromBlob", "(Lorg/opencv/core/Mat;Ljava/util/List;)V", "")]
 		public static unsafe void ImagesFromBlob (global::Org.Opencv.Core.Mat? blob_, global::System.Collections.Generic.IList<global::Org.Opencv.Core.Mat>? images_)
 		{
-			// images_ is passed as a fresh Java list, so any Mats the Java side adds go only into
-			// that temporary list. They are not copied back into the caller's IList before the
-			// list is deleted.
+			// images_ is passed as a fresh Java list; the Mats that the Java side puts into it are
+			// copied back into the caller's IList before the list is deleted.
 			var native_images_ = global::Android.Runtime.JavaList<global::Org.Opencv.Core.Mat>.ToLocalJniHandle (images_);
 			try {
 				global::Java.Interop.JniArgumentValue* __args = stackalloc global::Java.Interop.JniArgumentValue [2];
 				__args [0] = new global::Java.Interop.JniArgumentValue ((blob_ == null) ? IntPtr.Zero : ((global::Java.Lang.Object) blob_).Handle);
 				__args [1] = new global::Java.Interop.JniArgumentValue (native_images_);
 				_members.StaticMethods.InvokeVoidMethod ("imagesFromBlob.(Lorg/opencv/core/Mat;Ljava/util/List;)V", __args);
+				// What the Java side put into the list comes back into the caller's list.
+				if (images_ != null) {
+					images_.Clear ();
+					foreach (var item in global::Android.Runtime.JavaList<global::Org.Opencv.Core.Mat>.FromJniHandle (native_images_, JniHandleOwnership.DoNotTransfer))
+						images_.Add (item);
+				}
 			} finally {
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_images_);
 				global::System.GC.KeepAlive (blob_);

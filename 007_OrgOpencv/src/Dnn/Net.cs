@@ -425,14 +425,19 @@ namespace Org.Opencv.Dnn {
 		{
 			const string __id = "forward.(Ljava/util/List;)V";
 			// The managed list is turned into a local Java list reference that has to be released
-			// below. Results the Java method stores in that list only reach the caller if the
-			// conversion kept the two linked. When the call returns, outputBlobs is inspected, not
-			// the converted handle.
+			// below. The results that the Java method stores in that list are copied back into
+			// outputBlobs when the call returns.
 			IntPtr native_outputBlobs = global::Android.Runtime.JavaList<global::Org.Opencv.Core.Mat>.ToLocalJniHandle (outputBlobs);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_outputBlobs);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+				// What the Java side put into the list comes back into the caller's list.
+				if (outputBlobs != null) {
+					outputBlobs.Clear ();
+					foreach (var item in global::Android.Runtime.JavaList<global::Org.Opencv.Core.Mat>.FromJniHandle (native_outputBlobs, JniHandleOwnership.DoNotTransfer))
+						outputBlobs.Add (item);
+				}
 			} finally {
 				// The list reference is released before KeepAlive. KeepAlive only marks the
 				// managed list as reachable up to this point.
@@ -470,6 +475,12 @@ namespace Org.Opencv.Dnn {
 				__args [0] = new JniArgumentValue (native_outputBlobs);
 				__args [1] = new JniArgumentValue (native_outputName);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+				// What the Java side put into the list comes back into the caller's list.
+				if (outputBlobs != null) {
+					outputBlobs.Clear ();
+					foreach (var item in global::Android.Runtime.JavaList<global::Org.Opencv.Core.Mat>.FromJniHandle (native_outputBlobs, JniHandleOwnership.DoNotTransfer))
+						outputBlobs.Add (item);
+				}
 			} finally {
 				// The release order does not matter: each local reference is independent.
 				JNIEnv.DeleteLocalRef (native_outputBlobs);
@@ -509,6 +520,12 @@ namespace Org.Opencv.Dnn {
 				__args [0] = new JniArgumentValue (native_outputBlobs);
 				__args [1] = new JniArgumentValue (native_outBlobNames);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+				// What the Java side put into the list comes back into the caller's list.
+				if (outputBlobs != null) {
+					outputBlobs.Clear ();
+					foreach (var item in global::Android.Runtime.JavaList<global::Org.Opencv.Core.Mat>.FromJniHandle (native_outputBlobs, JniHandleOwnership.DoNotTransfer))
+						outputBlobs.Add (item);
+				}
 			} finally {
 				// Both list references are released even if the forward call throws.
 				JNIEnv.DeleteLocalRef (native_outputBlobs);
@@ -734,13 +751,19 @@ namespace Org.Opencv.Dnn {
 		public virtual unsafe void GetLayerTypes (global::System.Collections.Generic.IList<string> layersTypes)
 		{
 			const string __id = "getLayerTypes.(Ljava/util/List;)V";
-			// The converted list is the buffer the Java method fills. It is released in finally
-			// together with the KeepAlive.
+			// The converted list is the buffer the Java method fills; its contents are copied back
+			// into layersTypes. It is released in finally together with the KeepAlive.
 			IntPtr native_layersTypes = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (layersTypes);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue (native_layersTypes);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+				// What the Java side put into the list comes back into the caller's list.
+				if (layersTypes != null) {
+					layersTypes.Clear ();
+					foreach (var item in global::Android.Runtime.JavaList<string>.FromJniHandle (native_layersTypes, JniHandleOwnership.DoNotTransfer))
+						layersTypes.Add (item);
+				}
 			} finally {
 				JNIEnv.DeleteLocalRef (native_layersTypes);
 				global::System.GC.KeepAlive (layersTypes);

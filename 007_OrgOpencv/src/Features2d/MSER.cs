@@ -380,9 +380,9 @@ namespace Org.Opencv.Features2d {
 		public virtual unsafe void DetectRegions (global::Org.Opencv.Core.Mat image, global::System.Collections.Generic.IList<global::Org.Opencv.Core.MatOfPoint> msers, global::Org.Opencv.Core.MatOfRect bboxes)
 		{
 			const string __id = "detectRegions.(Lorg/opencv/core/Mat;Ljava/util/List;Lorg/opencv/core/MatOfRect;)V";
-			// The managed list is copied into a new Java list, so detected outlines reach the
-			// caller only if the native side fills that list; this local reference must be deleted
-			// in the finally block or it leaks on every call.
+			// The managed list is copied into a new Java list, and the outlines that the native side
+			// puts into it are copied back into msers; this local reference must be deleted in the
+			// finally block or it leaks on every call.
 			IntPtr native_msers = global::Android.Runtime.JavaList<global::Org.Opencv.Core.MatOfPoint>.ToLocalJniHandle (msers);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
@@ -392,6 +392,12 @@ namespace Org.Opencv.Features2d {
 				__args [1] = new JniArgumentValue (native_msers);
 				__args [2] = new JniArgumentValue ((bboxes == null) ? IntPtr.Zero : ((global::Java.Lang.Object) bboxes).Handle);
 				_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+				// What the Java side put into the list comes back into the caller's list.
+				if (msers != null) {
+					msers.Clear ();
+					foreach (var item in global::Android.Runtime.JavaList<global::Org.Opencv.Core.MatOfPoint>.FromJniHandle (native_msers, JniHandleOwnership.DoNotTransfer))
+						msers.Add (item);
+				}
 			} finally {
 				JNIEnv.DeleteLocalRef (native_msers);
 				// Keeps the managed wrappers reachable until the native call returns, so a
