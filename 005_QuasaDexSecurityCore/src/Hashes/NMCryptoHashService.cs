@@ -14,7 +14,7 @@ namespace QuasaDex.Security.Core.Hashes
 
         public string GenerateSHA1Hash(string data)
         {
-            HashAlgorithm sha1 = SHA1.Create();
+            using HashAlgorithm sha1 = SHA1.Create();
 
             var unicode = new UTF8Encoding();
             var messageBytes = unicode.GetBytes(data);
