@@ -1,8 +1,9 @@
 /*
  * Base for screens that show a web page, holding the state a platform web view binds to.
- * StartLoading sets the title and then either raises ShouldClearCookies or assigns ContentUrl.
- * LoadingStarted, LoadingFinished and DidClearCookies are the virtual entry points that update
- * IsLoading and lower ShouldClearCookies. Subclasses can decide navigation per URL by overriding
+ * StartLoading sets the title and then either raises ShouldClearCookies, keeping the URL until
+ * DidClearCookies assigns it to ContentUrl, or assigns ContentUrl at once. LoadingStarted,
+ * LoadingFinished and DidClearCookies are the virtual entry points that update IsLoading and lower
+ * ShouldClearCookies. Subclasses can decide navigation per URL by overriding
  * ShouldOverrideUrlLoading, and can replace CloseCommand.
  */
 using System;
@@ -20,6 +21,7 @@ namespace ObdeNo.Core
         private String _contentUrl;
         private Boolean _shouldDisplayLoadingIndicator;
         private Boolean _isLoading;
+        private String _contentUrlAfterClearingCookies;
 
         public String Title
         {
@@ -112,9 +114,9 @@ namespace ObdeNo.Core
         }
 
         /// <summary>
-        /// When cookie clearing is requested, only ShouldClearCookies is raised and ContentUrl
-        /// keeps its previous value. StartLoading("Help", url) sets ContentUrl to url, while
-        /// StartLoading("Help", url, true) leaves it untouched.
+        /// When cookie clearing is requested, ShouldClearCookies is raised and ContentUrl is set
+        /// only once the view reports DidClearCookies. StartLoading("Help", url) sets ContentUrl
+        /// to url at once, while StartLoading("Help", url, true) sets it after the cookies are gone.
         /// </summary>
         public void StartLoading(string title, string contentUrl, bool shouldClearCookiesBeforeContentLoad = false, bool shouldDisplayLoadingIndicator = true)
         {
@@ -123,6 +125,7 @@ namespace ObdeNo.Core
 
             if (shouldClearCookiesBeforeContentLoad)
             {
+                _contentUrlAfterClearingCookies = contentUrl;
                 ShouldClearCookies = true;
             }
             else
@@ -150,11 +153,13 @@ namespace ObdeNo.Core
         }
 
         /// <summary>
-        /// Resets the flag that StartLoading set when clearing was requested.
+        /// Resets the flag that StartLoading set when clearing was requested and loads the URL
+        /// that it kept.
         /// </summary>
         public virtual void DidClearCookies()
         {
             ShouldClearCookies = false;
+            ContentUrl = _contentUrlAfterClearingCookies;
         }
     }
 }

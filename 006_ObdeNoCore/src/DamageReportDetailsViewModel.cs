@@ -185,8 +185,8 @@ namespace ObdeNo.Core
 
         public bool IsDamageReportValid
         {
-            // Calls ValidateDamageReport without setting Error, but the missing-machine alert
-            // there still appears whenever this is read and LiUID is empty.
+            // Calls ValidateDamageReport without setting Error or showing the missing-machine
+            // alert, so bindings can read it at any time.
             get { return ValidateDamageReport(false); }
         }
 
@@ -428,6 +428,8 @@ namespace ObdeNo.Core
                     }
                     catch (Exception e)
                     {
+                        // Hides the progress view that earlier progress messages may have shown.
+                        IsSendingDamageReport = false;
                         _exceptionReportingService.ReportException(e);
                     }
                     finally
@@ -623,9 +625,9 @@ namespace ObdeNo.Core
             }
 
             bool isMachineValid = _damageReport != null && !string.IsNullOrEmpty(_damageReport.LiUID);
-            if (!isMachineValid)
+            if (showError && !isMachineValid)
             {
-                // Shown whenever LiUID is empty, regardless of showError.
+                // Shown with the other errors when LiUID is empty.
                 _dialogAlertService.ShowInfoAlert(NMResources.GetString("DashboardViewTitle"), NMResources.GetString("DashboardMachineUnselectedMessage"), "OK", null);
             }
 

@@ -17,6 +17,7 @@ namespace ObdeNo.Core
     using QuasaDex.Resources.Core;
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using System.Threading.Tasks;
 
     public class DamageReportsViewModel : CyleDorViewModel
@@ -59,12 +60,12 @@ namespace ObdeNo.Core
             _selectedMachine = _machinesProcessService.GetSelectedMachine();
         }
 
-        public override void OnViewModelWillAppear()
+        public override async void OnViewModelWillAppear()
         {
             base.OnViewModelWillAppear();
-            // Blocks until loading completes so the list is ready as the view appears; this runs
-            // on every appearance, picking up reports saved or sent on the details screen.
-            LoadDamageReports().Wait();
+            // Awaited rather than waited for, so the UI thread stays free; this runs on every
+            // appearance, picking up reports saved or sent on the details screen.
+            await LoadDamageReports();
         }
 
         public string Title
@@ -184,8 +185,8 @@ namespace ObdeNo.Core
 
             DamageReports = viewItems;
 
-            // Set after the list is built, even if only the header item was added.
-            ContentState = ContentState.HasContent;
+            // Set after the list is built; a list with only the header item has no content.
+            ContentState = viewItems.OfType<DamageReportViewItem>().Any() ? ContentState.HasContent : ContentState.NoContent;
         }
 
         public class Input

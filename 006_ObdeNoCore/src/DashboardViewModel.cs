@@ -94,14 +94,15 @@ namespace ObdeNo.Core
         /// </summary>
         public override async void OnViewModelWillAppear()
         {
-            IsInternetConnectionAvailable = await _reachabilityService.IsInternetConnectionAvailableAsync();
-
+            // Subscribed before the check is awaited, so a disappearance meanwhile removes both.
             _reachabilityService.InternetConnectionAvailabilityChanged += OnConnectionChangeListener;
 
             if (_machineListUpdatedToken == null)
             {
                 _machineListUpdatedToken = _messenger.Subscribe<MachineListUpdatedMessage>(HandleMachineListUpdatedMessage);
             }
+
+            IsInternetConnectionAvailable = await _reachabilityService.IsInternetConnectionAvailableAsync();
             _numberOfViewModelAppearances++;
 
             await SetMachineAndReloadUserScenarios();

@@ -140,6 +140,7 @@ namespace ObdeNo.Core
             {
                 _currentColor = value;
                 RaisePropertyChanged("CurrentColor");
+                RaisePropertyChanged(() => IsCurrentColorDark);
             }
         }
 

@@ -53,6 +53,9 @@ namespace ObdeNo.Core
                     return await callRequiringAccessToken(authorizationInfo.AccessToken);
                 }
                 catch (WelvaliaAuthorizationException) {
+                    // The backend rejected the token, so the session is lost as on the refresh route.
+                    _authorizationDataService.AuthInfo = null;
+                    _authorizationDataService.LoggedInName = null;
                     throw new WelvaliaAuthorizationException();
                 }
             }

@@ -1,8 +1,7 @@
 /*
  * Measures the brightness of RGBA pixel buffers, four bytes per pixel, ignoring the alpha byte.
  * Per-pixel brightness is the channel sum divided by 765, the largest possible sum of three 255
- * channels. That gives a value from 0 to 1, used both for a running average and for a dark-pixel
- * ratio.
+ * channels. That gives a value from 0 to 1, used both for an average and for a dark-pixel ratio.
  */
 using MvvmCross.Platform.Platform;
 using MvvmCross.Platform;
@@ -24,11 +23,10 @@ namespace ObdeNo.Core
                 var brightness = CalculatePixelBrightness(rgbaImageData[0], rgbaImageData[1], rgbaImageData[2]);
                 for(int i = 4; i < rgbaImageData.Length; i += 4){
                     var pixelBrightness = CalculatePixelBrightness(rgbaImageData[i], rgbaImageData[i + 1], rgbaImageData[i + 2]);
-                    // Each pixel is averaged with the running value, so later pixels weigh more:
-                    // pixel brightnesses 0, 0, 1 give 0, then 0.5.
-                    brightness = (brightness + pixelBrightness) * 0.5;
+                    // Every pixel weighs the same: pixel brightnesses 0, 0, 1 give 1 / 3.
+                    brightness += pixelBrightness;
                 }
-                return brightness;
+                return brightness / (rgbaImageData.Length / 4);
             }
             // A buffer shorter than one pixel returns 0.
             return 0.0;

@@ -98,11 +98,13 @@ namespace ObdeNo.Core
         }
 
         /// <summary>
-        /// A new command is built on each read. It tells listeners that sign-in was canceled before
-        /// closing, so anyone waiting for a result is not left without one.
+        /// A new command is built on each read. It cancels a running sign-in and tells listeners
+        /// that sign-in was canceled before closing, so anyone waiting for a result is not left
+        /// without one.
         /// </summary>
         public override IMvxCommand CloseCommand => new MvxCommand(() =>
         {
+            _loginProcessCancellationTokenSource?.Cancel();
             _messenger.Publish(new LoginMessage(this, new LoginResult(LoginState.Canceled, null)));
             Close(this);
         });

@@ -68,8 +68,8 @@ namespace ObdeNo.Core
         {
             base.OnViewModelWillAppear();
 
-            _isInternetConnectionAvailable = await _reachabilityService.IsInternetConnectionAvailableAsync();
             _reachabilityService.InternetConnectionAvailabilityChanged += OnConnectionChangeListener;
+            _isInternetConnectionAvailable = await _reachabilityService.IsInternetConnectionAvailableAsync();
 
             UpdateViewItems();
         }

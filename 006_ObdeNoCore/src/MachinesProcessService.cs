@@ -75,6 +75,8 @@ namespace ObdeNo.Core
                         }
                         else
                         {
+                            // A stored selection that is not in the new list is abandoned as well.
+                            ClearSelectedMachine();
                             // If multiple machines exist, automatically select the first if no machine has been selected, yet
                             if (_machines.Count > 1) {
                                 // With more than one machine and no selection the first becomes

@@ -79,16 +79,17 @@ namespace ObdeNo.Core
         #region Life Cycle Methods
 
         /// <summary>
-        /// This is async void because the base hook returns nothing. The connectivity check
-        /// finishes before the handler is subscribed and before the page loads. UpdateNewsItems is
-        /// started without awaiting and catches its own exceptions.
+        /// This is async void because the base hook returns nothing. The handler is subscribed
+        /// before the connectivity check is awaited, so a disappearance meanwhile removes it; the
+        /// page loads after the check. UpdateNewsItems is started without awaiting and catches its
+        /// own exceptions.
         /// </summary>
         public override async void OnViewModelWillAppear()
         {
             base.OnViewModelWillAppear();
 
-            _isInternetConnectionAvailable = await _reachabilityService.IsInternetConnectionAvailableAsync();
             _reachabilityService.InternetConnectionAvailabilityChanged += OnConnectionChangeListener;
+            _isInternetConnectionAvailable = await _reachabilityService.IsInternetConnectionAvailableAsync();
 
             UpdateNewsItems();
         }
@@ -242,15 +243,15 @@ namespace ObdeNo.Core
         #region Private methods
 
         /// <summary>
-        /// Resets the backing list without raising change, marks the view empty and loading, then
-        /// fetches the page at _currentOffset. A null, missing or empty response leaves NoContent.
-        /// An exception is reported and also leaves NoContent, because HasContent is set only after
-        /// News is assigned. The finally block clears IsLoadingNews on every path, including the
-        /// early return.
+        /// Resets the list through News, so the bindings drop the previous page, marks the view
+        /// empty and loading, then fetches the page at _currentOffset. A null, missing or empty
+        /// response leaves NoContent. An exception is reported and also leaves NoContent, because
+        /// HasContent is set only after News is assigned. The finally block clears IsLoadingNews on
+        /// every path, including the early return.
         /// </summary>
         private async System.Threading.Tasks.Task UpdateNewsItems()
         {
-            _newsViewItems = new List<IViewItem>();
+            News = new List<IViewItem>();
             ContentState = ContentState.NoContent;
             IsLoadingNews = true;
 

@@ -109,8 +109,9 @@ namespace ObdeNo.Core
 
         /// <summary>
         /// Clears the list and marks the view empty before loading, so old groups are not shown
-        /// during a reload. A null or empty result leaves NoContent. An exception is reported and
-        /// also leaves NoContent, because HasContent is set only after the new list is assigned.
+        /// during a reload. A null or empty result leaves NoContent. An exception is reported,
+        /// ends the loading state and also leaves NoContent, because HasContent is set only after
+        /// the new list is assigned.
         /// </summary>
         private async Task UpdateViewItems()
         {
@@ -150,6 +151,7 @@ namespace ObdeNo.Core
             }
             catch (Exception ex)
             {
+                IsLoading = false;
                 _exceptionReportingService.ReportException(ex);
             }
         }

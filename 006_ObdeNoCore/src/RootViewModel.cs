@@ -56,15 +56,15 @@ namespace ObdeNo.Core
         }
 
         /// <summary>
-        /// Async void lifecycle hook. The property is set from the awaited check before the handler
-        /// is subscribed, so the first bindings see the actual connection state.
+        /// Async void lifecycle hook. The handler is subscribed before the check is awaited, so a
+        /// disappearance meanwhile removes it; the property is then set from the awaited check.
         /// </summary>
         public override async void OnViewModelWillAppear()
         {
             base.OnViewModelWillAppear();
 
-            IsInternetConnectionAvailable = await _reachabilityService.IsInternetConnectionAvailableAsync();
             _reachabilityService.InternetConnectionAvailabilityChanged += OnConnectionChangeListener;
+            IsInternetConnectionAvailable = await _reachabilityService.IsInternetConnectionAvailableAsync();
         }
 
         public override void OnViewModelWillDisappear()

@@ -7,6 +7,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using QuasaDex.Security.Core.SecureStorage;
 
 namespace ObdeNo.Core
@@ -55,8 +56,8 @@ namespace ObdeNo.Core
         }
 
         /// <summary>
-        /// The expiry is stored as text via ToString and read back with DateTime.Parse, both using
-        /// the current culture's format.
+        /// The expiry is stored as round-trip text and read back with DateTime.Parse, both in the
+        /// invariant culture, so a change of the device culture does not alter it.
         /// </summary>
         public DateTime AccessTokenExpiration
 		{
@@ -67,7 +68,7 @@ namespace ObdeNo.Core
                 {
                     try
                     {
-                        return DateTime.Parse(dateString);
+                        return DateTime.Parse(dateString, CultureInfo.InvariantCulture);
                     }
                     catch (FormatException) { }
                 }
@@ -75,7 +76,7 @@ namespace ObdeNo.Core
                 // earlier than any real time.
                 return DateTime.MinValue;
             }
-            set { SaveToCacheAndStorage(AccessTokenExpirationKey, value.ToString()); }
+            set { SaveToCacheAndStorage(AccessTokenExpirationKey, value.ToString("o", CultureInfo.InvariantCulture)); }
 		}
 
         private string GetFromCache(string key)

@@ -1,7 +1,7 @@
 /*
- * Picks a display name for a symbol. It uses the first short-text value if a short-text dictionary
- * exists, then the image file name without its extension (for example "valve.png" gives "valve"),
- * and otherwise a localized placeholder.
+ * Picks a display name for a symbol. It uses the first short-text value if the short-text
+ * dictionary has entries, then the image file name without its extension (for example "valve.png"
+ * gives "valve"), and otherwise a localized placeholder.
  */
 using System.IO;
 using System.Linq;
@@ -13,10 +13,8 @@ namespace ObdeNo.Core
 	{
 		public static string GetShortText(this Symbol symbol)
 		{
-			if (symbol.ShortText != null)
+			if (symbol.ShortText != null && symbol.ShortText.Count > 0)
 			{
-				// A dictionary that exists but is empty returns null here and does not fall back
-				// to the file name.
 				var dictionary = symbol.ShortText;
 				return dictionary?.Values.FirstOrDefault();
 			}

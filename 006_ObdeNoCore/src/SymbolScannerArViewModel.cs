@@ -447,9 +447,10 @@ namespace ObdeNo.Core
             {
                 return new MvxCommand(() =>
                     {
-                        // Clearing the result re-enables detection; _symbolInfo2 is left as it is.
+                        // Clearing the result re-enables detection and drops both infos.
                         DetectionResult = null;
                         SymbolInfo = null;
+                        _symbolInfo2 = null;
                     }
                 );
             }
@@ -583,7 +584,8 @@ namespace ObdeNo.Core
 
                 // The result can be cleared by ResultViewTappedCommand during the awaits that lead
                 // here.
-                if (DetectionResult == null)
+                var detectionResult = DetectionResult;
+                if (detectionResult == null)
                 {
                     return;
                 }
@@ -599,9 +601,11 @@ namespace ObdeNo.Core
                     _symbolInfo2 = null;
                 }
 
-                // The null-conditional passes a null id instead of throwing if the result was
-                // cleared while the secondary fetch was awaited.
-                SymbolInfo = await _symbolInfoProcessService.GetSymbolInfo(machine.LiUID, DetectionResult?.Symbol.Id);
+                // The info is fetched for the result it was started for, and is shown only if that
+                // result was neither cleared nor replaced while the fetches were awaited.
+                var symbolInfo = await _symbolInfoProcessService.GetSymbolInfo(machine.LiUID, detectionResult.Symbol.Id);
+                if (DetectionResult == detectionResult)
+                    SymbolInfo = symbolInfo;
             }
             catch (SymbolInfoProcessException exception)
             {

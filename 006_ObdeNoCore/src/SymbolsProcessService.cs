@@ -83,7 +83,16 @@ namespace ObdeNo.Core
             catch(Exception)
             {
                 //  A json file might exist containing symbol data stored by a previous version of the app:
-                DiscardStoredSymbols();
+                try
+                {
+                    DiscardStoredSymbols();
+                }
+                catch (SymbolsProcessException e)
+                {
+                    // A file that can be neither read nor deleted fails this update, which ends it.
+                    SetTcsException(e);
+                    return;
+                }
             }
             if (symbols == null) {
                 // Without stored symbols the next request must start from DateTime.MinValue, so
@@ -140,10 +149,12 @@ namespace ObdeNo.Core
         /// <inheritdoc/>
         public async Task<Boolean> WaitForUpdateIfNecessary()
         {
-            if (_updatingSymbolsTCS != null)
+            // Read once, as a finishing update clears the field on another thread.
+            var updatingSymbolsTCS = _updatingSymbolsTCS;
+            if (updatingSymbolsTCS != null)
             {
                 // Returns true on success or throws the running update's exception.
-                return await _updatingSymbolsTCS.Task.ConfigureAwait(false);
+                return await updatingSymbolsTCS.Task.ConfigureAwait(false);
             }
             
             // Short-circuit: without a preserved failure this is true at once; with one, awaiting
@@ -154,11 +165,12 @@ namespace ObdeNo.Core
         /// <inheritdoc/>
         public async Task<IList<Symbol>> GetAllSymbolsAsync()
         {
-            if (_updatingSymbolsTCS != null)
+            var updatingSymbolsTCS = _updatingSymbolsTCS;
+            if (updatingSymbolsTCS != null)
             {
                 // A failed running update throws here; a successful one falls through to return
                 // the new _symbols.
-                await _updatingSymbolsTCS.Task.ConfigureAwait(false);
+                await updatingSymbolsTCS.Task.ConfigureAwait(false);
             }
             else
             {

@@ -603,6 +603,9 @@ namespace ObdeNo.Core
                     // Files are downloaded one after another; each waits for its own retry dialog
                     // before the next starts.
                     var filePath = await TryLoadingTrackingFile(trackingFile);
+                    // Null when the user declined a retry and the view closes.
+                    if (filePath == null)
+                        return null;
                     // Takes the text after the last '/'. For example, '/data/act1/project.json'
                     // gives 'project.json'. A path without '/' is kept whole, because LastIndexOf
                     // returns -1 and the substring starts at 0.

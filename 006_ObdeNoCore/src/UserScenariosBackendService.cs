@@ -46,8 +46,9 @@ namespace ObdeNo.Core
                 string filename = "";
                 var contentDisposition = response.Content.Headers.ContentDisposition;
                 // The file name comes from the Content-Disposition header with quote characters
-                // stripped; for example, a quoted "scan.dat" becomes scan.dat.
-                filename = contentDisposition.FileName.Replace("\"", "");
+                // stripped; for example, a quoted "scan.dat" becomes scan.dat. Without the header
+                // or its file name the empty default stays.
+                filename = contentDisposition?.FileName?.Replace("\"", "") ?? filename;
 
                 // The response is handed to TrackingFile together with its content stream and is
                 // not disposed here. The stream is read from that response, and disposing the

@@ -78,10 +78,10 @@ namespace ObdeNo.Core
                     throw new InvalidDataException($"Invalid tracking file name '{trackingFile.Filename}'");
                 }
                 localFilename = pathPrefix + "/" + trackingFilename;
-                _fileStore.EnsureFolderExists(pathPrefix);
 
                 using (trackingFile)
                 {
+                    _fileStore.EnsureFolderExists(pathPrefix);
                     _fileStore.DeleteFile(localFilename);
                     using (Stream localFile = _fileStore.OpenWrite(localFilename))
                     {

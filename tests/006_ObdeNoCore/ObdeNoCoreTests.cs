@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using MvvmCross.Core.ViewModels;
 using MvvmCross.Platform;
+using MvvmCross.Plugins.File;
 using ObdeNo.Core;
 using Xunit;
 
@@ -67,6 +69,30 @@ namespace Tests.ObdeNoCore
             Assert.Equal(new[] { UserScenarioActivityType.QrCode, UserScenarioActivityType.Ar }, activities.Select(a => a.Type));
             var path = await scenarios.GetTrackingFilePathAfterDownloading(activities[1].TrackingFiles[0], "scenario");
             Assert.Equal(10, new System.IO.FileInfo(path).Length);
+
+            // A response that names no file is refused for its empty name.
+            var failure = await Assert.ThrowsAsync<UserScenariosProcessException>(() => scenarios.GetTrackingFilePathAfterDownloading(Platform.BackendUrl + "/appInfo", "scenario"));
+            Assert.IsType<InvalidDataException>(failure.InnerException);
+        }
+
+        private class UndeletableFileStore : MvxFileStore, IMvxFileStore
+        {
+            public UndeletableFileStore(string root) : base(root) { }
+            public new void DeleteFile(string path) => throw new IOException("read-only");
+        }
+
+        [Fact]
+        public async Task AStoredSymbolsFileThatCanBeNeitherReadNorDeletedFailsTheUpdateAndEndsIt()
+        {
+            Platform.Start();
+            var store = new UndeletableFileStore(Mvx.Resolve<IMvxFileStore>().NativePath(""));
+            Mvx.Resolve<IUserPreferencesService>().SelectedProductGroupId = "PG-1";
+            store.WriteFile(ProductGroupExtensionMethods.GetSymbolFilename("PG-1"), "not json");
+            Mvx.RegisterSingleton<IMvxFileStore>(store);
+            var symbols = Mvx.IocConstruct<SymbolsProcessService>();
+            await symbols.UpdateSymbols();
+            Assert.False(symbols.IsUpdatingSymbols);
+            await Assert.ThrowsAsync<SymbolsProcessException>(() => symbols.WaitForUpdateIfNecessary());
         }
 
         [Fact]
@@ -80,6 +106,18 @@ namespace Tests.ObdeNoCore
             Assert.Equal("Excavators", groups.GetSelectedProductGroup().Name);
             groups.ResetProductGroupSelection();
             Assert.Null(groups.GetSelectedProductGroup());
+        }
+
+        [Fact]
+        public async Task ProductGroupsThatFailToLoadEndTheLoadingStateWithAnAlert()
+        {
+            Platform.Start();
+            StringConstants.BackendBaseURL = Platform.BackendUrl + "/missing/";
+            var selection = (ProductGroupSelectionViewModel)MvxViewModelLoader.LoadViewModel(new MvxViewModelRequest(typeof(ProductGroupSelectionViewModel), null, null));
+            selection.OnViewModelWillAppear();
+            for (int i = 0; i < 100 && Platform.Alerts.Count == 0; i++) await Task.Delay(50);
+            Assert.Single(Platform.Alerts);
+            Assert.False(selection.IsLoading);
         }
 
         [Fact]
@@ -103,7 +141,7 @@ namespace Tests.ObdeNoCore
         }
 
         [Fact]
-        public async Task AnExpiringTokenIsRefreshedAndARejectedRefreshEndsTheSession()
+        public async Task AnExpiringTokenIsRefreshedAndARejectedTokenOrRefreshEndsTheSession()
         {
             Platform.Start();
             await Platform.Login();
@@ -116,9 +154,33 @@ namespace Tests.ObdeNoCore
             Assert.True(await Mvx.Resolve<ITriggerBackendService>().SendTriggerForLiUid("M-1001"));
             Assert.NotEqual(login.RefreshToken, storage.RefreshToken);
 
+            data.AuthInfo = new AuthorizationInfo("rejected", login.RefreshToken, login.IdentityToken, DateTime.Now.AddHours(5));
+            await Assert.ThrowsAsync<WelvaliaAuthorizationException>(() => Mvx.Resolve<ITriggerBackendService>().SendTriggerForLiUid("M-1001"));
+            Assert.Null(data.AuthInfo);
+            Assert.True(string.IsNullOrEmpty(data.LoggedInName));
+
             data.AuthInfo = new AuthorizationInfo(login.AccessToken, login.RefreshToken, login.IdentityToken, DateTime.Now.AddMinutes(10));
             await Assert.ThrowsAsync<WelvaliaSessionExpiredException>(() => Mvx.Resolve<IAuthorizationProcessService>().RefreshAccessToken());
             Assert.False(Mvx.Resolve<IAuthorizationProcessService>().IsAuthorized);
+        }
+
+        [Fact]
+        public void APageAskedToLoadAfterClearingCookiesLoadsOnceTheyAreCleared()
+        {
+            Platform.Start();
+            var page = new ArScannerIconInfoViewModel();
+            page.StartLoading("Help", Platform.BackendUrl + "/help", true);
+            Assert.True(page.ShouldClearCookies);
+            Assert.Null(page.ContentUrl);
+            page.DidClearCookies();
+            Assert.Equal(Platform.BackendUrl + "/help", page.ContentUrl);
+        }
+
+        [Fact]
+        public void AverageImageBrightnessWeighsEveryPixelAlike()
+        {
+            byte[] pixels = { 0, 0, 0, 255, 0, 0, 0, 255, 255, 255, 255, 255 };
+            Assert.Equal(1 / 3.0, ImageDataCalculation.CalculateAverageImageBrightness(pixels), 6);
         }
 
         [Fact]
@@ -150,6 +212,8 @@ namespace Tests.ObdeNoCore
         {
             Platform.Start();
             var details = (DamageReportDetailsViewModel)MvxViewModelLoader.LoadViewModel(new MvxViewModelRequest(typeof(DamageReportDetailsViewModel), null, null));
+            Assert.False(details.IsDamageReportValid);
+            Assert.Empty(Platform.Alerts);
             details.OnSendCommand.Execute();
             Assert.Equal("Description is required. Description may have at most 4000 characters", details.Error);
             Assert.Contains("Please select a machine first.", Assert.Single(Platform.Alerts));

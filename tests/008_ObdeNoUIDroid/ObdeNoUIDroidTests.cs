@@ -111,6 +111,13 @@ namespace Tests.ObdeNoUIDroid
             var news = Assert.IsType<NewsView>(presenter.Current).ViewModel;
             await WaitFor(() => news.HasNewsInCurrentPage);
             Assert.Equal(new[] { "New symbols", "Damage reports" }, news.News.Select(item => ((NewsViewItem)item).Title));
+
+            // The next page has no items, and the bindings are told that the first page is gone.
+            var changes = new List<string>();
+            news.PropertyChanged += (s, e) => changes.Add(e.PropertyName);
+            news.NextPageCommand.Execute();
+            await WaitFor(() => changes.Contains("") && !news.IsLoadingNews);
+            Assert.False(news.HasNewsInCurrentPage);
             news.CloseCommand.Execute();
             Assert.IsType<DashboardView>(presenter.Current);
         }
