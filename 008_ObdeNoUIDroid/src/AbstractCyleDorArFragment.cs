@@ -87,11 +87,14 @@ namespace ObdeNo.UI.Droid
 		{
 			base.OnSaveInstanceState(outState);
 
-			// Captures custom state only while the view still exists and nothing is already held.
-			// The freshly captured values are merged into outState.
-			if (_savedViewState == null && View != null)
+			// Captures custom state afresh while the view still exists; without a view the state
+			// held since OnDestroyView stands in. Either is merged into outState.
+			if (View != null)
 			{
 				SaveViewState();
+			}
+			if (_savedViewState != null)
+			{
 				outState.PutAll(_savedViewState);
 			}
 		}

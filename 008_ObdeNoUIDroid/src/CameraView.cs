@@ -255,6 +255,7 @@ namespace ObdeNo.UI.Droid
                     _cameraCaptureSession = null;
                 }
 
+                _cameraPreviewSurface?.Release();
                 _cameraPreviewSurface = null;
 
                 if (_cameraDevice != null)
@@ -273,6 +274,10 @@ namespace ObdeNo.UI.Droid
                 _backgroundThread.Join();
                 _backgroundThread = null;
                 _backgroundHandler = null;
+
+                // Closed once no image callback can run any more.
+                _cameraSnapshotImageReader?.Close();
+                _cameraSnapshotImageReader = null;
             }
             catch (Exception ex)
             {
@@ -528,9 +533,9 @@ namespace ObdeNo.UI.Droid
                 {
                     _currentImageTaskCompletionSource = new TaskCompletionSource<Bitmap>();
                 }
-            }
 
-            return _currentImageTaskCompletionSource.Task;
+                return _currentImageTaskCompletionSource.Task;
+            }
         }
 
         /// <summary>
@@ -541,7 +546,11 @@ namespace ObdeNo.UI.Droid
         {
 
             IsFlashOn = isFlashOn;
-            UpdateCameraPreview();
+            // Before the session is configured, the session's first request applies the flag.
+            if (IsReadyForSnapshots)
+            {
+                UpdateCameraPreview();
+            }
         }
 
         #endregion
@@ -550,14 +559,22 @@ namespace ObdeNo.UI.Droid
 
         private void OnCameraDeviceOpened(object sender, CameraDevice e)
         {
+            // A view detached while the camera was opening no longer wants it.
+            if (!_wasStartOfCameraPreviewRequested)
+            {
+                e.Close();
+                return;
+            }
             _cameraDevice = e;
             SetupCameraPreview();
         }
 
         private void OnCameraDeviceDisconnected(object sender, CameraDevice e)
         {
-            _cameraDevice.Close();
+            // The device may disconnect before it was ever opened, so the reported one is closed.
+            e.Close();
             _cameraDevice = null;
+            _cameraCaptureSession = null;
         }
 
         private void OnCameraDeviceError(object sender, Tuple<CameraDevice, global::Android.Hardware.Camera2.CameraError> e)
@@ -567,6 +584,7 @@ namespace ObdeNo.UI.Droid
                 _cameraDevice.Close();
             }
             _cameraDevice = null;
+            _cameraCaptureSession = null;
         }
 
         /// <summary>
@@ -700,7 +718,8 @@ namespace ObdeNo.UI.Droid
                                 var tempCallback = _currentImageTaskCompletionSource;
                                 _currentImageTaskCompletionSource = null;
 
-                                tempCallback.SetResult(bitmap);
+                                // A conversion queued meanwhile finds the request already served.
+                                tempCallback?.SetResult(bitmap);
                             }
                         });
                     }
@@ -808,7 +827,8 @@ namespace ObdeNo.UI.Droid
         private int GetCurrentOrientationForSnapshotting()
         {
             var manager = GetWindowManager();
-            return GetJpegOrientationForSnapshotting(_cameraCharacteristics, (int)manager.DefaultDisplay.Rotation);
+            // The display rotation is an index (Rotation0 to Rotation270); it is passed in degrees.
+            return GetJpegOrientationForSnapshotting(_cameraCharacteristics, (int)manager.DefaultDisplay.Rotation * 90);
         }
 
         private int GetJpegOrientationForSnapshotting(CameraCharacteristics c, int deviceOrientation)

@@ -309,6 +309,8 @@ namespace Android.Views
         public Surface(Android.Graphics.SurfaceTexture surfaceTexture) { }
         internal Surface(Android.Media.ImageReader reader) { Reader = reader; }
         internal Android.Media.ImageReader Reader { get; }
+        /// <summary>A surface here holds no buffer of its own, so releasing it frees nothing.</summary>
+        public void Release() { }
     }
 
     /// <summary>Gets its surface texture when first drawn in a window, at its laid out size.</summary>

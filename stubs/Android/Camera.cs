@@ -271,6 +271,9 @@ namespace Android.Media
 
         public Image AcquireLatestImage() => Interlocked.Exchange(ref _latest, null);
 
+        /// <summary>A closed reader drops its frame and tells its listener of no further ones.</summary>
+        public void Close() { _listener = null; _latest = null; }
+
         /// <summary>
         /// A frame of one colour, laid out as a camera does: a full Y plane and interleaved chroma
         /// planes with a pixel stride of 2, V starting one byte after U in the same memory.

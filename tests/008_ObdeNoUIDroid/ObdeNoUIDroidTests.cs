@@ -259,6 +259,7 @@ namespace Tests.ObdeNoUIDroid
 
             windows.AddView(camera, 480, 640);
             Assert.True(camera.IsReadyForSnapshots);
+            Assert.Equal(180, camera.SnapshotOrientation);
             Bitmap frame = await camera.GetCurrentImage().WaitAsync(TimeSpan.FromSeconds(10));
             Assert.Equal((960, 1280), (frame.Width, frame.Height));
             int pixel = frame.GetPixel(959, 0);
