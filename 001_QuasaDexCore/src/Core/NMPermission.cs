@@ -1,5 +1,3 @@
-using QuasaDex.Core.Core;
-
 namespace QuasaDex.Core.Core
 {
     /// <summary>
