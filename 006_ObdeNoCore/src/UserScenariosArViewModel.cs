@@ -24,7 +24,6 @@ namespace ObdeNo.Core
     using System.IO;
     using System.Linq;
     using System.Threading.Tasks;
-    using static QuasaDex.Misc.Core.NMExceptionReport;
 
     /// <summary>
     /// UserScenariosArViewModel.
