@@ -15,7 +15,6 @@ namespace QuasaDex.Resources.Core
         /// </summary>
         public NMFormattedStringComponent(string text, string format) : this(text)
         {
-            Text = text;
             Format = format;
         }
 
