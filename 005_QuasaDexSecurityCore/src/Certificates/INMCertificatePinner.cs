@@ -9,7 +9,7 @@ namespace QuasaDex.Security.Core.Certificates
     ///
     /// Without certificate pinning, a simple client-side chain validation that doesn't do pinning will accept the
     /// certificate chain based on the root CA being valid. If there are multiple CAs issuing certificates with the same
-    /// common name (e.g. the same domain), a chain vlidation library cannot distinguish difference.
+    /// common name (e.g. the same domain), a chain validation library cannot distinguish difference.
     ///
     /// Certificate pinning means that the certificate validation routine is manually coded to reject specific
     /// certificates. The most common approach is for the app to keep a list of all intermediate (non-root) CA

@@ -266,7 +266,7 @@ namespace QuasaDex.Security.Core.Certificates
 
         private IList<string> GetTrustedRootCertificatesHashStrings()
         {
-            return _trustedRootCertificates.Select(cert => { return cert.GetCertHashString(); }).ToList();
+            return _trustedRootCertificates.Select(cert => cert.GetCertHashString()).ToList();
         }
 
         private static X509Certificate2 GetRootCertificateFromChain(X509Chain chain)

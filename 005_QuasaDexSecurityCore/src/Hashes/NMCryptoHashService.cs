@@ -16,8 +16,7 @@ namespace QuasaDex.Security.Core.Hashes
         {
             using HashAlgorithm sha1 = SHA1.Create();
 
-            var unicode = new UTF8Encoding();
-            var messageBytes = unicode.GetBytes(data);
+            var messageBytes = Encoding.UTF8.GetBytes(data);
 
             var hashValue = sha1.ComputeHash(messageBytes);
 
@@ -27,8 +26,7 @@ namespace QuasaDex.Security.Core.Hashes
                 sb.Append(b.ToString("X2").ToLower());
             }
 
-            var hashString = sb.ToString();
-            return hashString;
+            return sb.ToString();
         }
     }
 }
