@@ -63,10 +63,10 @@ namespace Org.Opencv.Features2d
 			// Creation is split in three: allocate the Java object, bind its handle to this peer,
 			// then run the Java constructor, so Java code sees the managed peer during
 			// construction.
-			JniObjectReference val = _members.InstanceMethods.StartCreateInstance("()V", GetType(), null);
+			var __r = _members.InstanceMethods.StartCreateInstance("()V", GetType(), null);
 			// TransferLocalRef hands the local reference to this peer, which turns it into its own
 			// reference; it must not be released elsewhere.
-			SetHandle(val.Handle, JniHandleOwnership.TransferLocalRef);
+			SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance("()V", this, null);
 		}
 
@@ -78,12 +78,12 @@ namespace Org.Opencv.Features2d
 
 			// Arguments are packed in the order of the "(IZ)V" signature; swapping them would pass
 			// the bool as the int.
-			JniArgumentValue* val = stackalloc JniArgumentValue[2];
-			*val = new JniArgumentValue(normType);
-			val[1] = new JniArgumentValue(crossCheck);
-			JniObjectReference val2 = _members.InstanceMethods.StartCreateInstance("(IZ)V", GetType(), val);
-			SetHandle(val2.Handle, JniHandleOwnership.TransferLocalRef);
-			_members.InstanceMethods.FinishCreateInstance("(IZ)V", this, val);
+			JniArgumentValue* __args = stackalloc JniArgumentValue[2];
+			__args[0] = new JniArgumentValue(normType);
+			__args[1] = new JniArgumentValue(crossCheck);
+			var __r = _members.InstanceMethods.StartCreateInstance("(IZ)V", GetType(), __args);
+			SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
+			_members.InstanceMethods.FinishCreateInstance("(IZ)V", this, __args);
 		}
 
 		[Register(".ctor", "(J)V", "")]
@@ -92,11 +92,11 @@ namespace Org.Opencv.Features2d
 			// Same guard as the other constructors: skip creation when a handle is already set.
 			if (Handle != IntPtr.Zero) return;
 
-			JniArgumentValue* val = stackalloc JniArgumentValue[1];
-			*val = new JniArgumentValue(addr);
-			JniObjectReference val2 = _members.InstanceMethods.StartCreateInstance("(J)V", GetType(), val);
-			SetHandle(val2.Handle, JniHandleOwnership.TransferLocalRef);
-			_members.InstanceMethods.FinishCreateInstance("(J)V", this, val);
+			JniArgumentValue* __args = stackalloc JniArgumentValue[1];
+			__args[0] = new JniArgumentValue(addr);
+			var __r = _members.InstanceMethods.StartCreateInstance("(J)V", GetType(), __args);
+			SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
+			_members.InstanceMethods.FinishCreateInstance("(J)V", this, __args);
 		}
 
 		/// <summary>
@@ -106,11 +106,11 @@ namespace Org.Opencv.Features2d
 		[Register("__fromPtr__", "(J)Lorg/opencv/features2d/BFMatcher;", "")]
 		public static unsafe BFMatcher __fromPtr__(long addr)
 		{
-			JniArgumentValue* val = stackalloc JniArgumentValue[1];
-			*val = new JniArgumentValue(addr);
+			JniArgumentValue* __args = stackalloc JniArgumentValue[1];
+			__args[0] = new JniArgumentValue(addr);
 			// GetObject may reuse an existing peer for the same Java object instead of making a
 			// new one.
-			return Java.Lang.Object.GetObject<BFMatcher>(_members.StaticMethods.InvokeObjectMethod("__fromPtr__.(J)Lorg/opencv/features2d/BFMatcher;", val).Handle, JniHandleOwnership.TransferLocalRef);
+			return Java.Lang.Object.GetObject<BFMatcher>(_members.StaticMethods.InvokeObjectMethod("__fromPtr__.(J)Lorg/opencv/features2d/BFMatcher;", __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 
 		/// <summary>
@@ -126,10 +126,10 @@ namespace Org.Opencv.Features2d
 		[Register("create", "(IZ)Lorg/opencv/features2d/BFMatcher;", "")]
 		public static unsafe BFMatcher Create(int normType, bool crossCheck)
 		{
-			JniArgumentValue* val = stackalloc JniArgumentValue[2];
-			*val = new JniArgumentValue(normType);
-			val[1] = new JniArgumentValue(crossCheck);
-			return Java.Lang.Object.GetObject<BFMatcher>(_members.StaticMethods.InvokeObjectMethod("create.(IZ)Lorg/opencv/features2d/BFMatcher;", val).Handle, JniHandleOwnership.TransferLocalRef);
+			JniArgumentValue* __args = stackalloc JniArgumentValue[2];
+			__args[0] = new JniArgumentValue(normType);
+			__args[1] = new JniArgumentValue(crossCheck);
+			return Java.Lang.Object.GetObject<BFMatcher>(_members.StaticMethods.InvokeObjectMethod("create.(IZ)Lorg/opencv/features2d/BFMatcher;", __args).Handle, JniHandleOwnership.TransferLocalRef);
 		}
 	}
 }
