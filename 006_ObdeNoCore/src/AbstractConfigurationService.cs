@@ -22,7 +22,7 @@ namespace ObdeNo.Core
 
         public string SelvirenAnonymousUser => "arsguide_anonymous";
 
-        public string SelvirenAnonymousPasword => "YOUR_ANONYMOUS_PASSWORD";
+        public string SelvirenAnonymousPassword => "YOUR_ANONYMOUS_PASSWORD";
 
         public string SelvirenGlobalUser => "arsguide";
 

@@ -154,8 +154,8 @@ namespace ObdeNo.Core
         {
             // This uses the same layout as HTTP Basic credentials: "user:password" in UTF-8, then
             // Base64. For example, user u and password p give "u:p", which encodes to "dTpw".
-            var authorizationPlayload = _configurationService.SelvirenAnonymousUser + ":" + _configurationService.SelvirenAnonymousPasword;
-            return System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(authorizationPlayload));
+            var authorizationPayload = _configurationService.SelvirenAnonymousUser + ":" + _configurationService.SelvirenAnonymousPassword;
+            return System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(authorizationPayload));
         }
 
         public string CreateAuthorizationBearerValue()
@@ -170,8 +170,8 @@ namespace ObdeNo.Core
             // Unlike CreateDefaultAuthorizationBearerValue, this value is not the raw token. It is
             // Base64 of "SelvirenGlobalUser:accessToken" in UTF-8, the same layout as the anonymous
             // Basic value.
-            var authorizationPlayload = _configurationService.SelvirenGlobalUser + ":" + CurrentAuthorizationInfo.AccessToken;
-            return System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(authorizationPlayload));
+            var authorizationPayload = _configurationService.SelvirenGlobalUser + ":" + CurrentAuthorizationInfo.AccessToken;
+            return System.Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(authorizationPayload));
         }
 
         public string CreateDefaultAuthorizationBearerValue()

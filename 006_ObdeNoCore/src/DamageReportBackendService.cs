@@ -36,7 +36,7 @@ namespace ObdeNo.Core
 
         public async Task SaveDamageReport(DamageReport damageReport, CancellationTokenSource cancellationTokenSource)
         {
-            await _ensureAuthorizationService.TryCallRequiringAuhorization(async accessToken =>
+            await _ensureAuthorizationService.TryCallRequiringAuthorization(async accessToken =>
             {
                 var documents = damageReport.Documents ?? new DamageReportDocument[0];
                 var progress = new UpdateProgressMessage(this, 0, documents.Sum(document => document.Length));

@@ -417,7 +417,7 @@ namespace ObdeNo.Core
                             // Subscribed before the send starts so UpdateProgress sees its first
                             // message; the finally block removes the subscription on both success
                             // and failure.
-                            _subscriptionTag = _messenger.Subscribe<UpdateProgressMessage>(UpdateProgress);
+                            _updateProgressToken = _messenger.Subscribe<UpdateProgressMessage>(UpdateProgress);
                             // Kept in a field so CancelSendDamageReport can pass the same source
                             // to the service.
                             _cancellationTokenSource = new CancellationTokenSource();
@@ -434,7 +434,7 @@ namespace ObdeNo.Core
                     }
                     finally
                     {
-                        _messenger.Unsubscribe<UpdateProgressMessage>(_subscriptionTag);
+                        _messenger.Unsubscribe<UpdateProgressMessage>(_updateProgressToken);
                     }
                 });
             }
@@ -502,7 +502,7 @@ namespace ObdeNo.Core
             }
         }
 
-        private MvxSubscriptionToken _subscriptionTag;
+        private MvxSubscriptionToken _updateProgressToken;
         private CancellationTokenSource _cancellationTokenSource;
         private IMvxCommand _addFileAsyncCommand;
 
@@ -609,7 +609,7 @@ namespace ObdeNo.Core
             }
 
             // Reduces to whether any current ids were left unmatched.
-            return damageReportDocumentIds.Count > 0 ? damageReportDocumentIds.Count > 0 : false;
+            return damageReportDocumentIds.Count > 0;
         }
 
         private bool ValidateDamageReport(bool showError)
@@ -644,7 +644,7 @@ namespace ObdeNo.Core
         /// </summary>
         private bool ValidateDocumentFilesExists(bool showMessage, bool removeInvalids)
         {
-            IList<DamageReportDocument> notExistingFiles = _damageReportProcessService.GetDamageReportsWithNotExisitingFiles(_damageReport.Documents);
+            IList<DamageReportDocument> notExistingFiles = _damageReportProcessService.GetDocumentsWithNotExistingFiles(_damageReport.Documents);
             bool isFilesExisting = notExistingFiles.Count == 0;
             if (showMessage && !isFilesExisting)
             {
@@ -666,7 +666,7 @@ namespace ObdeNo.Core
         /// </summary>
         private double ToSize(double number, int precision = 2)
         {
-            return Math.Round(number = number / 1024, precision);
+            return Math.Round(number / 1024, precision);
         }
 
         private void UpdateProgress(UpdateProgressMessage updateProgressMessage)

@@ -67,7 +67,7 @@ namespace ObdeNo.Core
                 }
             }
             
-            // No damage report found with the specifed ID could be found.
+            // No damage report with the specified ID could be found.
             return null;
         }
 
@@ -178,7 +178,7 @@ namespace ObdeNo.Core
                     // Send damage report to the backend
                     await _damageReportBackendService.SaveDamageReport(damageReport, cancellationTokenSource).ConfigureAwait(false);
                     // After the send damage report was saved immediately
-                    // notify subscripers, in order to e.g. update the number of damage reports i the menu.
+                    // notify subscribers, in order to e.g. update the number of damage reports in the menu.
                     _messenger.Publish(new DamageReportSendedMessage(this));
                 }
             }
@@ -234,10 +234,10 @@ namespace ObdeNo.Core
         }
 
         /// <inheritdoc/>
-        public IList<DamageReportDocument> GetDamageReportsWithNotExisitingFiles(
+        public IList<DamageReportDocument> GetDocumentsWithNotExistingFiles(
             IList<DamageReportDocument> documents)
         {
-            // Check, if there are any damage reports or no damage reports:
+            // Check, if there are any documents:
             if (documents == null || documents.Count == 0) {
                 // Null or empty input gives a new empty list, never null.
                 return new List<DamageReportDocument>();
@@ -247,11 +247,11 @@ namespace ObdeNo.Core
             IList<DamageReportDocument> documentsWithNotExistingFiles = new List<DamageReportDocument>();
 
             // Check, if a damage report file is still existing:
-            foreach (var documentWithHopefullyExistingFile in documents) {
+            foreach (var document in documents) {
                 // The document Id is the identifier passed to the file picker service; documents
                 // whose file is missing are collected in input order.
-                if (!_filePickerService.ExistsFile(documentWithHopefullyExistingFile.Id)) {
-                    documentsWithNotExistingFiles.Add(documentWithHopefullyExistingFile);
+                if (!_filePickerService.ExistsFile(document.Id)) {
+                    documentsWithNotExistingFiles.Add(document);
                 }
             }
 

@@ -44,7 +44,7 @@ namespace ObdeNo.Core
 
 
         /// <inheritdoc/>
-        public async Task<TResult> TryCallRequiringAuhorization<TResult>(Func<string, Task<TResult>> callRequiringAccessToken)
+        public async Task<TResult> TryCallRequiringAuthorization<TResult>(Func<string, Task<TResult>> callRequiringAccessToken)
         {
             var authorizationInfo = _authorizationProcessService.CurrentAuthorizationInfo;
 

@@ -20,7 +20,7 @@ namespace ObdeNo.Core
         string WikitudeAPIKey { get; }
 
         string SelvirenAnonymousUser { get; }
-        string SelvirenAnonymousPasword { get; }
+        string SelvirenAnonymousPassword { get; }
 
         string SelvirenGlobalUser { get; }
 

@@ -18,7 +18,7 @@ namespace ObdeNo.Core
         Task<IList<DamageReport>> GetDamageReports();
         Task<DamageReport> GetDamageReport(string damageReportId);
         Task<bool> HasDamageReports();
-        IList<DamageReportDocument> GetDamageReportsWithNotExisitingFiles(IList<DamageReportDocument> documents);
+        IList<DamageReportDocument> GetDocumentsWithNotExistingFiles(IList<DamageReportDocument> documents);
         Task SaveDamageReport(DamageReport damageReport);
         DamageReport AddDocument(DamageReport damageReport, DamageReportDocument document);
         DamageReport RemoveDocument(DamageReport damageReport, string documentToRemoveId);

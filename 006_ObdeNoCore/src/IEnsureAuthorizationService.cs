@@ -8,6 +8,6 @@ namespace ObdeNo.Core
 {
     public interface IEnsureAuthorizationService
     {
-        Task<TResult> TryCallRequiringAuhorization<TResult>(Func<string, Task<TResult>> callRequiringAccessToken);
+        Task<TResult> TryCallRequiringAuthorization<TResult>(Func<string, Task<TResult>> callRequiringAccessToken);
     }
 }

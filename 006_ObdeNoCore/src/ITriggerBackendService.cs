@@ -7,6 +7,6 @@ namespace ObdeNo.Core
 {
     public interface ITriggerBackendService
     {
-        Task<bool> SendTriggerForLiUid(string macheinLiUid);
+        Task<bool> SendTriggerForLiUid(string machineLiUid);
     }
 }

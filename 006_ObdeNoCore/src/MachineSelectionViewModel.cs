@@ -253,7 +253,7 @@ namespace ObdeNo.Core
 
         /// <summary>
         /// Only items of exactly type MachineViewItem are checked, so headers are skipped. Other
-        /// rows are cleared with SetIsSelectedOmmittingCommandExecution instead of a property
+        /// rows are cleared with SetIsSelectedOmittingCommandExecution instead of a property
         /// setter.
         /// </summary>
         private void DeselectAllOtherMachines(MachineViewItem selectedMachineViewItem)
@@ -265,7 +265,7 @@ namespace ObdeNo.Core
                     var machine = item as MachineViewItem;
                     if (machine.IsSelected && !string.Equals(machine.Id, selectedMachineViewItem.Id))
                     {
-                        machine.SetIsSelectedOmmittingCommandExecution(false);
+                        machine.SetIsSelectedOmittingCommandExecution(false);
                     }
                 }
             }

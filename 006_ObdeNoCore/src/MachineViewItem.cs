@@ -2,7 +2,7 @@
  * Wraps a machine for list display, with favorite and selection flags that report changes outward.
  * Setting IsFavorite, or selecting the item, runs the command passed in by the owner with this
  * item as parameter, so the owning view model learns of the change.
- * SetIsSelectedOmmittingCommandExecution updates the flag without that callback.
+ * SetIsSelectedOmittingCommandExecution updates the flag without that callback.
  */
 using System.Windows.Input;
 using MvvmCross.Core.ViewModels;
@@ -104,7 +104,7 @@ namespace ObdeNo.Core
 
         public ICommand IsSelectedChangedCommand { get; set; }
 
-        public void SetIsSelectedOmmittingCommandExecution(bool isSelected)
+        public void SetIsSelectedOmittingCommandExecution(bool isSelected)
         {
             _isSelected = isSelected;
 

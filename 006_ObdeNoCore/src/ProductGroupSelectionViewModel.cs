@@ -224,7 +224,7 @@ namespace ObdeNo.Core
             {
                 if (productGroupViewItem.IsSelected && !string.Equals(productGroupViewItem.Id, selectedProductGroupViewItem.Id))
                 {
-                    productGroupViewItem.SetIsSelectedOmmittingCommandExecution(false);
+                    productGroupViewItem.SetIsSelectedOmittingCommandExecution(false);
                 }
             }
         }

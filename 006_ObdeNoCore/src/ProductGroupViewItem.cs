@@ -1,6 +1,6 @@
 /*
  * Wraps a product group for a selectable list. Selecting the item runs the owner's command with
- * this item as parameter, through a wrapper command. SetIsSelectedOmmittingCommandExecution
+ * this item as parameter, through a wrapper command. SetIsSelectedOmittingCommandExecution
  * changes the flag without calling out.
  */
 using MvvmCross.Core.ViewModels;
@@ -62,7 +62,7 @@ namespace ObdeNo.Core
             }
         }
 
-        public void SetIsSelectedOmmittingCommandExecution(bool isSelected)
+        public void SetIsSelectedOmittingCommandExecution(bool isSelected)
         {
             _isSelected = isSelected;
 

@@ -1,6 +1,6 @@
 /*
  * Fetches the description text for one symbol of one machine as the raw JSON string the backend
- * returns. GetSymbolInfo runs inside the authorization service's TryCallRequiringAuhorization and
+ * returns. GetSymbolInfo runs inside the authorization service's TryCallRequiringAuthorization and
  * builds a GET request with a bearer header. It sends the request through the pooled HTTP client,
  * then hands the response first to the base class status check and then to ProcessResponse. Any
  * failure other than its own exception or an authorization exception is wrapped in a
@@ -31,7 +31,7 @@ namespace ObdeNo.Core
 
         public async Task<string> GetSymbolInfo(string machineLiUID, string symbolIdentifier)
         {
-            return await _ensureAuthorizationService.TryCallRequiringAuhorization(async accessToken =>
+            return await _ensureAuthorizationService.TryCallRequiringAuthorization(async accessToken =>
             {
                 try
                 {

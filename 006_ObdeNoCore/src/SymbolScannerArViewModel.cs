@@ -64,13 +64,13 @@ namespace ObdeNo.Core
         /// Help info of the secondary symbol. It has no property setter, so assigning it raises no
         /// change notification.
         /// </summary>
-        private SymbolInfo _symbolInfo2;
+        private SymbolInfo _secondarySymbolInfo;
         private Boolean _isFlashLightOn = false;
         /// <summary>
         /// Chooses which info ShowSymbolInfoLinkCommand opens: false for the primary symbol, true
         /// for the secondary.
         /// </summary>
-        private bool _isSymboleSwapped = false;
+        private bool _isSymbolSwapped = false;
 
         public SymbolScannerArViewModel(INativeImageService nativeImageService,
                                         ISymbolProcessService symbolProcessService,
@@ -102,7 +102,7 @@ namespace ObdeNo.Core
         {
             base.Start();
 
-            Inititalize();
+            Initialize();
         }
 
         public override void OnViewModelWillAppear()
@@ -290,12 +290,12 @@ namespace ObdeNo.Core
         {
             get
             {
-                if (_symbolInfo2 == null || _symbolInfo2.Links == null || _symbolInfo2.Links.Count < 1)
+                if (_secondarySymbolInfo == null || _secondarySymbolInfo.Links == null || _secondarySymbolInfo.Links.Count < 1)
                 {
                     return string.Empty;
                 }
 
-                return _symbolInfo2.Links[0].Title;
+                return _secondarySymbolInfo.Links[0].Title;
             }
         }
 
@@ -303,12 +303,12 @@ namespace ObdeNo.Core
         {
             get
             {
-                if (_symbolInfo2 == null || _symbolInfo2.Links == null || _symbolInfo2.Links.Count < 2)
+                if (_secondarySymbolInfo == null || _secondarySymbolInfo.Links == null || _secondarySymbolInfo.Links.Count < 2)
                 {
                     return string.Empty;
                 }
 
-                return _symbolInfo2.Links[1].Title;
+                return _secondarySymbolInfo.Links[1].Title;
             }
         }
 
@@ -316,24 +316,24 @@ namespace ObdeNo.Core
         {
             get
             {
-                if (_symbolInfo2 == null || _symbolInfo2.Links == null || _symbolInfo2.Links.Count < 3)
+                if (_secondarySymbolInfo == null || _secondarySymbolInfo.Links == null || _secondarySymbolInfo.Links.Count < 3)
                 {
                     return string.Empty;
                 }
 
-                return _symbolInfo2.Links[2].Title;
+                return _secondarySymbolInfo.Links[2].Title;
             }
         }
         public String Result2ShowLink4Title
         {
             get
             {
-                if (_symbolInfo2 == null || _symbolInfo2.Links == null || _symbolInfo2.Links.Count < 4)
+                if (_secondarySymbolInfo == null || _secondarySymbolInfo.Links == null || _secondarySymbolInfo.Links.Count < 4)
                 {
                     return string.Empty;
                 }
 
-                return _symbolInfo2.Links[3].Title;
+                return _secondarySymbolInfo.Links[3].Title;
             }
         }
 
@@ -341,12 +341,12 @@ namespace ObdeNo.Core
         {
             get
             {
-                if (_symbolInfo2 == null || _symbolInfo2.Links == null || _symbolInfo2.Links.Count < 5)
+                if (_secondarySymbolInfo == null || _secondarySymbolInfo.Links == null || _secondarySymbolInfo.Links.Count < 5)
                 {
                     return string.Empty;
                 }
 
-                return _symbolInfo2.Links[4].Title;
+                return _secondarySymbolInfo.Links[4].Title;
             }
         }
 
@@ -371,11 +371,11 @@ namespace ObdeNo.Core
         {
             get
             {
-                return _isSymboleSwapped;
+                return _isSymbolSwapped;
             }
             set
             {
-                _isSymboleSwapped = value;
+                _isSymbolSwapped = value;
             }
         }
 
@@ -450,7 +450,7 @@ namespace ObdeNo.Core
                         // Clearing the result re-enables detection and drops both infos.
                         DetectionResult = null;
                         SymbolInfo = null;
-                        _symbolInfo2 = null;
+                        _secondarySymbolInfo = null;
                     }
                 );
             }
@@ -484,13 +484,13 @@ namespace ObdeNo.Core
                         }
                         else
                         {
-                            if (_symbolInfo2 != null)
+                            if (_secondarySymbolInfo != null)
                             {
-                                if (_symbolInfo2.Links != null)
+                                if (_secondarySymbolInfo.Links != null)
                                 {
-                                    if (_symbolInfo2.Links.Count > index)
+                                    if (_secondarySymbolInfo.Links.Count > index)
                                     {
-                                        var infoLink = _symbolInfo2.Links[index];
+                                        var infoLink = _secondarySymbolInfo.Links[index];
                                         var authorizationHeader = infoLink.Url.GetAuthorizationHeader(_authorizationProcessService);
                                         ShowViewModel<ArScannerIconInfoViewModel>(new ArScannerIconInfoViewModel.Input(infoLink.Url, authorizationHeader, infoLink.Title));
                                     }
@@ -528,7 +528,7 @@ namespace ObdeNo.Core
             }
         }
 
-        private void Inititalize()
+        private void Initialize()
         {
             // Both lists start empty. If GetAllSymbols throws, they stay empty rather than null,
             // and detection finds nothing to match.
@@ -558,13 +558,13 @@ namespace ObdeNo.Core
 
             // Walks backwards so that RemoveAt never shifts an index not yet visited. With five
             // entries, removing entry 3 shifts only entry 4, which was already checked.
-            for (int iImg = _images.Count - 1; iImg >= 0; iImg--)
+            for (int i = _images.Count - 1; i >= 0; i--)
             {
                 // Filter out images not acceptable by Vuforia
-                if (_images[iImg].Width > MaxSupportedImageWidth || _images[iImg].Height > MaxSupportedImageHeight)
+                if (_images[i].Width > MaxSupportedImageWidth || _images[i].Height > MaxSupportedImageHeight)
                 {
-                    _symbols.RemoveAt(iImg);
-                    _images.RemoveAt(iImg);
+                    _symbols.RemoveAt(i);
+                    _images.RemoveAt(i);
                 }
             }
         }
@@ -594,11 +594,11 @@ namespace ObdeNo.Core
                 // setter notifies the view.
                 if (DetectionResult.SecondarySymbol != null)
                 {
-                    _symbolInfo2 = await _symbolInfoProcessService.GetSymbolInfo(machine.LiUID, DetectionResult.SecondarySymbol.Id);
+                    _secondarySymbolInfo = await _symbolInfoProcessService.GetSymbolInfo(machine.LiUID, DetectionResult.SecondarySymbol.Id);
                 }
                 else
                 {
-                    _symbolInfo2 = null;
+                    _secondarySymbolInfo = null;
                 }
 
                 // The info is fetched for the result it was started for, and is shown only if that

@@ -4,7 +4,7 @@
  * the URL provider and lets the base class add authorization information. It adds
  * If-Modified-Since when a date is given, sends the request through the pooled HTTP client and
  * passes the response to ProcessResponse. Unlike the other backend services, these calls are not
- * wrapped in TryCallRequiringAuhorization. A null result means the backend answered 304 and the
+ * wrapped in TryCallRequiringAuthorization. A null result means the backend answered 304 and the
  * caller's stored data is still current.
  */
 using System;

@@ -1,6 +1,6 @@
 /*
  * Notifies the backend that a machine, identified by its LiUID, has been triggered.
- * SendTriggerForLiUid runs inside TryCallRequiringAuhorization and sends an authorized GET to
+ * SendTriggerForLiUid runs inside TryCallRequiringAuthorization and sends an authorized GET to
  * TriggerLiUidBaseUrl/{liUid} through the pooled HTTP client. It checks only the status; the
  * response body is not read.
  */
@@ -29,7 +29,7 @@ namespace ObdeNo.Core
         /// </summary>
         public async Task<bool> SendTriggerForLiUid(string machineLiUID)
         {
-            return await _ensureAuthorizationService.TryCallRequiringAuhorization(async accessToken =>
+            return await _ensureAuthorizationService.TryCallRequiringAuthorization(async accessToken =>
             {
                 try
                 {

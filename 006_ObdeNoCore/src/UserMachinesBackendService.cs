@@ -1,6 +1,6 @@
 /*
  * Loads the list of machines assigned to the signed-in user. GetAllUserMachines runs inside
- * TryCallRequiringAuhorization and sends an authorized GET to UserMachinesUrl. It checks the
+ * TryCallRequiringAuthorization and sends an authorized GET to UserMachinesUrl. It checks the
  * response through the base class and ProcessResponse, then turns the JSON array into Machine
  * objects with Newtonsoft.Json.
  */
@@ -27,7 +27,7 @@ namespace ObdeNo.Core
 
         public async Task<IList<Machine>> GetAllUserMachines()
         {
-            return await _ensureAuthorizationService.TryCallRequiringAuhorization(async accessToken =>
+            return await _ensureAuthorizationService.TryCallRequiringAuthorization(async accessToken =>
             {
                 try
                 {

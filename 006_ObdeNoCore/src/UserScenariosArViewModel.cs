@@ -31,7 +31,7 @@ namespace ObdeNo.Core
     public class UserScenariosArViewModel : CyleDorViewModel
     {
         /// <summary>
-        /// TryLoadArActivityConfiguraton compares this name exactly, and case-sensitively, with the
+        /// TryLoadArActivityConfiguration compares this name exactly, and case-sensitively, with the
         /// last path segment of each downloaded tracking file. The matching file supplies the
         /// project JSON, and its folder becomes the activity folder.
         /// </summary>
@@ -575,7 +575,7 @@ namespace ObdeNo.Core
                 // The AR view is selected before the downloads start. The configuration is
                 // assigned only after every tracking file has been processed, including any retry
                 // prompts. The info panel appears only after loading has been switched off.
-                ArActivityConfiguration = await TryLoadArActivityConfiguraton();
+                ArActivityConfiguration = await TryLoadArActivityConfiguration();
                 ExtractTitleAndDescription();
                 IsLoading = false;
                 FlowState = UserFlowState.ActivityInfoShown;
@@ -585,7 +585,7 @@ namespace ObdeNo.Core
         /// <summary>
         /// Load project.json file and all tracking files from active user scenario step
         /// </summary>
-        private async Task<ArActivityConfiguration> TryLoadArActivityConfiguraton()
+        private async Task<ArActivityConfiguration> TryLoadArActivityConfiguration()
         {
             // When TrackingFiles is null or empty, the loop is skipped and the configuration gets
             // an empty folder and empty JSON.

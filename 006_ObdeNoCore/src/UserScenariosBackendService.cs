@@ -1,7 +1,7 @@
 /*
  * Loads the usage scenarios of a machine, the activities of one scenario, and tracking files
  * referenced by URL. Scenario and activity lookups go through private Get methods that run inside
- * TryCallRequiringAuhorization. These build a GET request via the URL provider, let the base class
+ * TryCallRequiringAuthorization. These build a GET request via the URL provider, let the base class
  * add authorization info and return the raw JSON from ProcessResponse. The public methods then
  * deserialize that JSON outside the authorization wrapper. A null JSON result, which only a 304
  * response produces, is passed on to the caller as null instead of a list. Tracking files skip
@@ -35,7 +35,7 @@ namespace ObdeNo.Core
         /// </summary>
         public async Task<TrackingFile> GetTrackingFile(string url)
         {
-            return await _ensureAuthorizationService.TryCallRequiringAuhorization(async accessToken =>
+            return await _ensureAuthorizationService.TryCallRequiringAuthorization(async accessToken =>
             {
                 var request = new HttpRequestMessage(HttpMethod.Get, url);
                 request = UpdateRequestMessageBasedOnUserAuthorization(request, useAuthorizationInfoIfAvailable:true);
@@ -89,7 +89,7 @@ namespace ObdeNo.Core
 
         private async Task<string> GetUserScenarios(string machineLiUid)
         {
-            return await _ensureAuthorizationService.TryCallRequiringAuhorization(async accessToken =>
+            return await _ensureAuthorizationService.TryCallRequiringAuthorization(async accessToken =>
             {
                 try
                 {
@@ -121,7 +121,7 @@ namespace ObdeNo.Core
         /// </summary>
         private async Task<string> GetUserScenarioActivities(string id, string iri)
         {
-            return await _ensureAuthorizationService.TryCallRequiringAuhorization(async accessToken =>
+            return await _ensureAuthorizationService.TryCallRequiringAuthorization(async accessToken =>
             {
                 try
                 {
@@ -208,7 +208,7 @@ namespace ObdeNo.Core
             }
             catch (Exception ex)
             {
-                // These process exceptions are thrown outside TryCallRequiringAuhorization and
+                // These process exceptions are thrown outside TryCallRequiringAuthorization and
                 // reach callers of the public methods unwrapped.
                 throw new UserScenariosProcessException("Failed to deserialize user scenario activities json", ex);
             }
