@@ -262,8 +262,6 @@ namespace ObdeNo.Core
                 document.Length = pickedFile.FileLength;
             }
 
-            var p = JsonConvert.SerializeObject(damageReport);
-
             IsSaving = false;
 
             DamageReportDetailsViewModel.Instance.DamageReport = damageReport;

@@ -49,7 +49,7 @@ namespace ObdeNo.Core
             // A pixel counts as dark when strictly below brightnessThreshold. Example: 30 dark
             // pixels out of 100 give 0.3, which is dark at a threshold of 0.25. An empty buffer
             // gives 0/0 = NaN, which fails the comparison and returns false.
-            var ratio = (double)numOfDarkPixels / (double)numOfPixels;
+            var ratio = (double)numOfDarkPixels / numOfPixels;
             return ratio >= darkPixelsThreshold;
         }
     }

@@ -25,17 +25,16 @@ namespace ObdeNo.Core
         {
             return Task.Run(() =>
             {
-                string tmp;
                 IList<T> list = null;
                 try
                 {
                     // A missing or unreadable file leaves list null rather than empty, so callers
                     // must check for null.
-                    if (_fileStore.TryReadTextFile(fileName, out tmp))
+                    if (_fileStore.TryReadTextFile(fileName, out var json))
                     {
                         // Text that fails to deserialize throws here and is caught below, so
                         // corrupt JSON also yields null.
-                        list = JsonConvert.DeserializeObject<IList<T>>(tmp);
+                        list = JsonConvert.DeserializeObject<IList<T>>(json);
                     }
                 }
                 catch (Exception e)

@@ -164,8 +164,7 @@ namespace ObdeNo.Core
         private async Task<IList<Machine>> LoadAllUserMachinesFromBackend()
         {
             try {
-                var machines = await _userMachinesBackendService.GetAllUserMachines().ConfigureAwait(false);
-                return machines;
+                return await _userMachinesBackendService.GetAllUserMachines().ConfigureAwait(false);
             }
             catch (Exception e)
             {

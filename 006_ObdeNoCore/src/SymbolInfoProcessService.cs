@@ -34,9 +34,7 @@ namespace ObdeNo.Core
 
                 // JsonConvert returns null for a JSON null, so the result can be null without an
                 // exception.
-                var symbolInfo = JsonConvert.DeserializeObject<SymbolInfo>(symbolInfoJson);
-
-                return symbolInfo;
+                return JsonConvert.DeserializeObject<SymbolInfo>(symbolInfoJson);
             }
             catch (Exception e)
             {

@@ -205,7 +205,7 @@ namespace ObdeNo.Core
 
         private IList<Symbol> LoadStoredSymbols()
         {
-            // Check wether the download folder contains a json file
+            // Check whether the download folder contains a json file
             var filenameForStoringSymbols = GetSymbolsFilename();
 
             // A missing file is not an error and yields null.
@@ -225,8 +225,7 @@ namespace ObdeNo.Core
             try {
                 // Expects an object with a Symbols array; any parse error, including a JSON null,
                 // becomes SymbolsProcessException.
-                var symbols = JsonConvert.DeserializeObject<SymbolsResponse>(symbolsJson).Symbols;
-                return symbols;
+                return JsonConvert.DeserializeObject<SymbolsResponse>(symbolsJson).Symbols;
             }
             catch (Exception e) {
                 throw new SymbolsProcessException("Failed to deserialize symbols json", e);
