@@ -71,13 +71,13 @@ namespace ObdeNo.Core
 			}
 		}
 
-        public string GetUserScenariosUrl(string machineLiuid)
+        public string GetUserScenariosUrl(string machineLiUid)
         {
             // A null, empty or whitespace id drops the id parameter. Example: id M1 and language
             // en give user_scenarios?id=M1&lang=en.
-            if (!string.IsNullOrWhiteSpace(machineLiuid))
+            if (!string.IsNullOrWhiteSpace(machineLiUid))
             {
-                return BaseUrl + $"LivingSemanticPlatform/services/arsguide/user_scenarios?id={machineLiuid}&lang={GetPreferredLanguage()}";
+                return BaseUrl + $"LivingSemanticPlatform/services/arsguide/user_scenarios?id={machineLiUid}&lang={GetPreferredLanguage()}";
             }
             return BaseUrl + $"LivingSemanticPlatform/services/arsguide/user_scenarios?lang={GetPreferredLanguage()}";
         }
@@ -140,13 +140,13 @@ namespace ObdeNo.Core
             }
         }
 
-        public string GetSaveDamageReportUrl(string machineLiuid)
+        public string GetSaveDamageReportUrl(string machineLiUid)
         {
             // This check uses IsNullOrEmpty, so a whitespace-only id is still appended, escaped as
             // %20. Example: M1 gives damageReports/M1.
-            if (!string.IsNullOrEmpty(machineLiuid))
+            if (!string.IsNullOrEmpty(machineLiUid))
             {
-                return DamageReportUrl +  $"/{Uri.EscapeDataString(machineLiuid)}";
+                return DamageReportUrl +  $"/{Uri.EscapeDataString(machineLiUid)}";
             }
             return DamageReportUrl;
         }

@@ -149,7 +149,7 @@ namespace ObdeNo.Core
             return _loginTcs.Task;
         }
 
-        private void HandleLoginMessage(LoginMessage obj)
+        private void HandleLoginMessage(LoginMessage message)
         {
             // Messages arriving while no login is pending are ignored.
             if (_loginTcs == null)
@@ -157,7 +157,7 @@ namespace ObdeNo.Core
                 return;
             }
 
-            _loginTcs.SetResult(obj.LoginResult);
+            _loginTcs.SetResult(message.LoginResult);
             // Cleared so the next ShowLogin opens a fresh view.
             _loginTcs = null;
         }

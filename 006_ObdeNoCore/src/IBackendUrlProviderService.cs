@@ -16,7 +16,7 @@ namespace ObdeNo.Core
         string UserMachinesUrl { get; }
         string ProductGroupsUrl { get; }
         string DamageReportUrl { get; }
-        string GetUserScenariosUrl(string machineLiuid);
+        string GetUserScenariosUrl(string machineLiUid);
         string GetUserScenarioActivitiesUrl(string id, string iri);
         string GetPreferredLanguage();
         string GetSymbolsUrl();
@@ -30,6 +30,6 @@ namespace ObdeNo.Core
         /// </summary>
         string GetAppInfoUrl { get; }
         string GetAppNewsBaseUrl { get; }
-        string GetSaveDamageReportUrl(string machineLiuid);
+        string GetSaveDamageReportUrl(string machineLiUid);
     }
 }

@@ -142,9 +142,9 @@ namespace ObdeNo.Core
             });
         }
 
-        private HttpRequestMessage CreateUserScenariosRequest(string machineLiuid, bool useAuthorizationInfoIfAvailable = false)
+        private HttpRequestMessage CreateUserScenariosRequest(string machineLiUid, bool useAuthorizationInfoIfAvailable = false)
         {
-            var request = new HttpRequestMessage(HttpMethod.Get, _backendUrlProviderService.GetUserScenariosUrl(machineLiuid));
+            var request = new HttpRequestMessage(HttpMethod.Get, _backendUrlProviderService.GetUserScenariosUrl(machineLiUid));
             return UpdateRequestMessageBasedOnUserAuthorization(request, useAuthorizationInfoIfAvailable);
         }
 
