@@ -209,7 +209,7 @@ namespace ObdeNo.UI.Droid
         private readonly object _currentImageTaskCompletionSourceLock = new object();
 
         /// <summary>
-        /// Common intializer
+        /// Common initializer
         /// </summary>
         private void Initialize()
         {
@@ -220,7 +220,7 @@ namespace ObdeNo.UI.Droid
             _cameraStateCallback.Disconnected += OnCameraDeviceDisconnected;
             _cameraStateCallback.Error += OnCameraDeviceError;
 
-            SurfaceTextureAvailable += CameraView2_SurfaceTextureAvailable;
+            SurfaceTextureAvailable += OnSurfaceTextureAvailable;
         }
 
         /// <summary>
@@ -288,7 +288,7 @@ namespace ObdeNo.UI.Droid
         /// <summary>
         /// Signals that a new preview surface is available, start camera preview.
         /// </summary>
-        private void CameraView2_SurfaceTextureAvailable(object sender, TextureView.SurfaceTextureAvailableEventArgs e)
+        private void OnSurfaceTextureAvailable(object sender, TextureView.SurfaceTextureAvailableEventArgs e)
         {
             // The size is kept for InitializePreviewSize, which runs when the camera is opened.
             _cameraPreviewSurfaceWidth = e.Width;
@@ -305,7 +305,7 @@ namespace ObdeNo.UI.Droid
         #region Public Methods
 
         /// <summary>
-        /// Requests starting the cmera preview.
+        /// Requests starting the camera preview.
         /// </summary>
         public void StartCameraPreview()
         {
@@ -361,7 +361,7 @@ namespace ObdeNo.UI.Droid
         private void InitializePreviewSize(int previewSurfaceWidth, int previewSurfaceHeight)
         {
             // Find out the preview sizes that the camera can provide
-            StreamConfigurationMap streamConfigurationMap = (StreamConfigurationMap)_cameraCharacteristics.Get(CameraCharacteristics.ScalerStreamConfigurationMap).JavaCast<StreamConfigurationMap>();
+            StreamConfigurationMap streamConfigurationMap = _cameraCharacteristics.Get(CameraCharacteristics.ScalerStreamConfigurationMap).JavaCast<StreamConfigurationMap>();
             Size[] availablePreviewSizes = streamConfigurationMap.GetOutputSizes(SurfaceTexture.Class);
             Size largestPreviewSize = availablePreviewSizes.OrderBy(x => (x.Width * x.Height)).Last();
 
@@ -391,20 +391,20 @@ namespace ObdeNo.UI.Droid
                     break;
             }
 
-            int previewSizePossiblyInRotatedPhysicalOrientation = previewSurfaceWidth;
-            int previewSizePossiblyInRotatedPhysicalOrientation2 = previewSurfaceHeight;
+            int previewWidthInSensorOrientation = previewSurfaceWidth;
+            int previewHeightInSensorOrientation = previewSurfaceHeight;
             if (rotatePreviewSize)
             {
-                previewSizePossiblyInRotatedPhysicalOrientation = previewSurfaceHeight;
-                previewSizePossiblyInRotatedPhysicalOrientation2 = previewSurfaceWidth;
+                previewWidthInSensorOrientation = previewSurfaceHeight;
+                previewHeightInSensorOrientation = previewSurfaceWidth;
             }
 
             // The largest size is only the ratio reference, so only sizes with the full sensor
             // ratio qualify.
             _cameraImageSize = CameraPreviewSizeUtils.ChooseOptimalSize(
                 availablePreviewSizes,
-                previewSizePossiblyInRotatedPhysicalOrientation,
-                previewSizePossiblyInRotatedPhysicalOrientation2,
+                previewWidthInSensorOrientation,
+                previewHeightInSensorOrientation,
                 largestPreviewSize);
 
             // Make sure the preview is not squashed
@@ -715,11 +715,11 @@ namespace ObdeNo.UI.Droid
                                 // The source is cleared before SetResult, so the next
                                 // GetCurrentImage call gets a new task and waits for a later
                                 // frame.
-                                var tempCallback = _currentImageTaskCompletionSource;
+                                var imageTaskCompletionSource = _currentImageTaskCompletionSource;
                                 _currentImageTaskCompletionSource = null;
 
                                 // A conversion queued meanwhile finds the request already served.
-                                tempCallback?.SetResult(bitmap);
+                                imageTaskCompletionSource?.SetResult(bitmap);
                             }
                         });
                     }
@@ -780,7 +780,7 @@ namespace ObdeNo.UI.Droid
             if (orientation != 0)
             {
                 Matrix matrix = new Matrix();
-                matrix.PostRotate(GetRequiredRotation());
+                matrix.PostRotate(orientation);
                 bitmap = Bitmap.CreateBitmap(bitmap, 0, 0, width, height, matrix, true);
             }
 
@@ -847,8 +847,7 @@ namespace ObdeNo.UI.Droid
 
             // Calculate desired JPEG orientation relative to camera orientation to make
             // the image upright relative to the device orientation
-            int jpegOrientation = (sensorOrientation + deviceOrientation + 360) % 360;
-            return jpegOrientation;
+            return (sensorOrientation + deviceOrientation + 360) % 360;
         }
 
         private IWindowManager GetWindowManager()

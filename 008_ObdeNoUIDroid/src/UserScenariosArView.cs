@@ -31,7 +31,7 @@ namespace ObdeNo.UI.Droid
         ScreenOrientation = ScreenOrientation.Portrait)]
     public class UserScenariosArView : CyleDorArManualActivity<UserScenariosArViewModel>, IArchitectJavaScriptInterfaceListener
     {
-        const string MvxTagTrace = "UserScenariosArView";
+        const string MvxTraceTag = "UserScenariosArView";
         protected ArchitectView _architectView;
         ScenarioView _scenarioView;
         /// <summary>
@@ -51,14 +51,14 @@ namespace ObdeNo.UI.Droid
             base.OnCreate(bundle);
             // Immersive flags are reapplied in OnResume too, because the system can restore the
             // bars while the activity is in the background.
-            EnterImersiveMode();
+            EnterImmersiveMode();
 
             Window.AddFlags(WindowManagerFlags.KeepScreenOn);
             SetContentView(Resource.Layout.view_user_scenarios_ar);
             SetupBindings();
         }
 
-        void EnterImersiveMode()
+        void EnterImmersiveMode()
         {
             Window.DecorView.SystemUiVisibility = (StatusBarVisibility)(SystemUiFlags.LayoutStable | SystemUiFlags.LayoutHideNavigation
                     | SystemUiFlags.LayoutFullscreen | SystemUiFlags.HideNavigation | SystemUiFlags.Fullscreen | SystemUiFlags.ImmersiveSticky);
@@ -81,7 +81,7 @@ namespace ObdeNo.UI.Droid
             set.Bind<Action<Object>>(c => { if (c != null) { CurrentView cv = (CurrentView)c; switch (cv) { case CurrentView.Intro: break; case CurrentView.AR: SetupArchitectView(); break; case CurrentView.Finished: StopArchitectView(); break; } } }).For("Object").To(vm => vm.View);
             // A configuration that arrives before the scene exists is not lost; SetupArchitectView
             // reads it from the view model when the scene is added.
-            set.Bind<Action<Object>>(c => { if (c != null) { ArActivityConfiguration cv = c as ArActivityConfiguration; if (_scenarioView != null) { LoadScenarioViewWithTrackerFile(cv); } } }).For("Object").To(vm => vm.ArActivityConfiguration);
+            set.Bind<Action<Object>>(c => { if (c != null) { ArActivityConfiguration configuration = c as ArActivityConfiguration; if (_scenarioView != null) { LoadScenarioViewWithTrackerFile(configuration); } } }).For("Object").To(vm => vm.ArActivityConfiguration);
             set.Apply();
         }
 
@@ -139,7 +139,7 @@ namespace ObdeNo.UI.Droid
         protected override void OnResume()
         {
             base.OnResume();
-            EnterImersiveMode();
+            EnterImmersiveMode();
 
             // On return from pause the scene was removed, so it is rebuilt only when the view
             // model is still in the AR state. Intro and Finished rebuild nothing.
@@ -192,63 +192,63 @@ namespace ObdeNo.UI.Droid
 
         void AttachWikitudeEventHandlers()
         {
-            _architectViewDelegate.TargetCollectionResourceLoaded += _architectViewDeleagte_TargetCollectionResourceLoaded;
-            _architectViewDelegate.TargetCollectionResourceLoadingFailed += _architectViewDeleagte_TargetCollectionResourceLoadingFailed;
-            _architectViewDelegate.ObjectTrackerCreated += _architectViewDeleagte_ObjectTrackerCreated;
-            _architectViewDelegate.ObjectTrackerCreationFailed += _architectViewDeleagte_ObjectTrackerCreationFailed;
-            _architectViewDelegate.ObjectDetected += _architectViewDeleagte_ObjectDetected;
-            _architectViewDelegate.ObjectLost += _architectViewDeleagte_ObjectLost;
-            _architectViewDelegate.ObjectTrackingFailed += _architectViewDeleagte_ObjectTrackingFailed;
+            _architectViewDelegate.TargetCollectionResourceLoaded += _architectViewDelegate_TargetCollectionResourceLoaded;
+            _architectViewDelegate.TargetCollectionResourceLoadingFailed += _architectViewDelegate_TargetCollectionResourceLoadingFailed;
+            _architectViewDelegate.ObjectTrackerCreated += _architectViewDelegate_ObjectTrackerCreated;
+            _architectViewDelegate.ObjectTrackerCreationFailed += _architectViewDelegate_ObjectTrackerCreationFailed;
+            _architectViewDelegate.ObjectDetected += _architectViewDelegate_ObjectDetected;
+            _architectViewDelegate.ObjectLost += _architectViewDelegate_ObjectLost;
+            _architectViewDelegate.ObjectTrackingFailed += _architectViewDelegate_ObjectTrackingFailed;
         }
 
         void DetachWikitudeEventHandlers()
         {
-            _architectViewDelegate.TargetCollectionResourceLoaded -= _architectViewDeleagte_TargetCollectionResourceLoaded;
-            _architectViewDelegate.TargetCollectionResourceLoadingFailed -= _architectViewDeleagte_TargetCollectionResourceLoadingFailed;
-            _architectViewDelegate.ObjectTrackerCreated -= _architectViewDeleagte_ObjectTrackerCreated;
-            _architectViewDelegate.ObjectTrackerCreationFailed -= _architectViewDeleagte_ObjectTrackerCreationFailed;
-            _architectViewDelegate.ObjectDetected -= _architectViewDeleagte_ObjectDetected;
-            _architectViewDelegate.ObjectLost -= _architectViewDeleagte_ObjectLost;
-            _architectViewDelegate.ObjectTrackingFailed -= _architectViewDeleagte_ObjectTrackingFailed;
+            _architectViewDelegate.TargetCollectionResourceLoaded -= _architectViewDelegate_TargetCollectionResourceLoaded;
+            _architectViewDelegate.TargetCollectionResourceLoadingFailed -= _architectViewDelegate_TargetCollectionResourceLoadingFailed;
+            _architectViewDelegate.ObjectTrackerCreated -= _architectViewDelegate_ObjectTrackerCreated;
+            _architectViewDelegate.ObjectTrackerCreationFailed -= _architectViewDelegate_ObjectTrackerCreationFailed;
+            _architectViewDelegate.ObjectDetected -= _architectViewDelegate_ObjectDetected;
+            _architectViewDelegate.ObjectLost -= _architectViewDelegate_ObjectLost;
+            _architectViewDelegate.ObjectTrackingFailed -= _architectViewDelegate_ObjectTrackingFailed;
         }
 
-        void _architectViewDeleagte_TargetCollectionResourceLoaded(object sender, TargetCollectionResourceLoadedEventArgs e)
+        void _architectViewDelegate_TargetCollectionResourceLoaded(object sender, TargetCollectionResourceLoadedEventArgs e)
         {
-            Mvx.TaggedTrace(MvxTagTrace, "{0} loaded", e.TargetCollectionResourceName);
+            Mvx.TaggedTrace(MvxTraceTag, "{0} loaded", e.TargetCollectionResourceName);
         }
 
-        void _architectViewDeleagte_TargetCollectionResourceLoadingFailed(object sender, TargetCollectionResourceLoadingFailedEventArgs e)
+        void _architectViewDelegate_TargetCollectionResourceLoadingFailed(object sender, TargetCollectionResourceLoadingFailedEventArgs e)
         {
-            Mvx.TaggedTrace(MvxTagTrace, e.ErrorMessage ?? string.Empty);
+            Mvx.TaggedTrace(MvxTraceTag, e.ErrorMessage ?? string.Empty);
         }
 
-        void _architectViewDeleagte_ObjectTrackerCreated(object sender, ObjectTrackerCreatedEventArgs e)
+        void _architectViewDelegate_ObjectTrackerCreated(object sender, ObjectTrackerCreatedEventArgs e)
         {
-            Mvx.TaggedTrace(MvxTagTrace, "ObjectTracker created");
+            Mvx.TaggedTrace(MvxTraceTag, "ObjectTracker created");
         }
 
-        void _architectViewDeleagte_ObjectTrackerCreationFailed(object sender, ObjectTrackerCreationFailedEventArgs e)
+        void _architectViewDelegate_ObjectTrackerCreationFailed(object sender, ObjectTrackerCreationFailedEventArgs e)
         {
-            Mvx.TaggedTrace(MvxTagTrace, e.ErrorMessage ?? string.Empty);
+            Mvx.TaggedTrace(MvxTraceTag, e.ErrorMessage ?? string.Empty);
         }
 
-        void _architectViewDeleagte_ObjectDetected(object sender, ObjectDetectedEventArgs e)
+        void _architectViewDelegate_ObjectDetected(object sender, ObjectDetectedEventArgs e)
         {
             ViewModel.OnTargetDetected();
             // Detection first notifies the view model, then captures a frame; the capture is
             // skipped when the scene has already been removed.
             _scenarioView?.CaptureFrame();
-            Mvx.TaggedTrace(MvxTagTrace, "{0} detected", e.ObjectName);
+            Mvx.TaggedTrace(MvxTraceTag, "{0} detected", e.ObjectName);
         }
 
-        void _architectViewDeleagte_ObjectLost(object sender, ObjectLostEventArgs e)
+        void _architectViewDelegate_ObjectLost(object sender, ObjectLostEventArgs e)
         {
-            Mvx.TaggedTrace(MvxTagTrace, "{0} lost", e.ObjectName);
+            Mvx.TaggedTrace(MvxTraceTag, "{0} lost", e.ObjectName);
         }
 
-        void _architectViewDeleagte_ObjectTrackingFailed(object sender, ObjectTrackingFailedEventArgs e)
+        void _architectViewDelegate_ObjectTrackingFailed(object sender, ObjectTrackingFailedEventArgs e)
         {
-            Mvx.TaggedTrace(MvxTagTrace, e.ErrorMessage ?? string.Empty);
+            Mvx.TaggedTrace(MvxTraceTag, e.ErrorMessage ?? string.Empty);
         }
 
     }

@@ -16,11 +16,11 @@ namespace ObdeNo.UI.Droid.Classes.Widget
 
         public ProductGroupCellLayout(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle) { }
 
-        protected override void OnMeasure(int width, int height)
+        protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
         {
             // Passing the width spec as the height spec makes the height follow the width's
             // constraint, keeping the cell square.
-            base.OnMeasure(width, width);
+            base.OnMeasure(widthMeasureSpec, widthMeasureSpec);
         }
     }
 }
