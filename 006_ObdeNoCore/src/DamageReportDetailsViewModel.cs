@@ -333,11 +333,11 @@ namespace ObdeNo.Core
                     if (HasOnSavedChanges())
                     {
                         _dialogAlertService.ShowConfirmationAlert(NMResources.GetString("DamageReportViewConfirmUnsavedChangedTitle"), NMResources.GetString("DamageReportViewConfirmUnsavedChangedMessage"),
-                            NMResources.GetString("CommonSave"), NMResources.GetString("DamageReportViewCloseWithoutSaving"), () => { SaveCommand.Execute(); }, () => { close(); });
+                            NMResources.GetString("CommonSave"), NMResources.GetString("DamageReportViewCloseWithoutSaving"), () => { SaveCommand.Execute(); }, () => { CloseView(); });
                     }
                     else
                     {
-                        close();
+                        CloseView();
                     }
                 });
             }
@@ -354,7 +354,7 @@ namespace ObdeNo.Core
                     {
                         await _damageReportProcessService.SaveDamageReport(_damageReport);
                     }
-                    close();
+                    CloseView();
                 });
             }
         }
@@ -363,7 +363,7 @@ namespace ObdeNo.Core
         /// On iOS, closing navigates forward instead: to the report list if any reports are stored,
         /// otherwise to the root screen. Other platforms close this view model.
         /// </summary>
-        private async void close()
+        private async void CloseView()
         {
             if (Mvx.Resolve<INMDeviceInfoService>().Platform == NMPlatform.iOS)
             {

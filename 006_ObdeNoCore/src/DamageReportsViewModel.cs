@@ -106,7 +106,7 @@ namespace ObdeNo.Core
             {
                 return new MvxCommand<DamageReportsViewModel>(item =>
                 {
-                    close();
+                    CloseView();
                 });
             }
         }
@@ -140,7 +140,7 @@ namespace ObdeNo.Core
             }
         }
 
-        private void close()
+        private void CloseView()
         {
             // On iOS this navigates to the root screen instead of closing, matching how the
             // details screen leaves.

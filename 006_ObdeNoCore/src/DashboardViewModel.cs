@@ -112,7 +112,6 @@ namespace ObdeNo.Core
             if (ShouldEnsureSymbolsAreAvailable) {
                 await EnsureSymbolsAreAvailable();
             }
-            await Task.CompletedTask;
         }
 
         public override void OnViewModelWillDisappear()
@@ -325,7 +324,6 @@ namespace ObdeNo.Core
             if (ShouldEnsureSymbolsAreAvailable) {
                 await EnsureSymbolsAreAvailable();
             }
-            await Task.CompletedTask;
         }
 
         private void GenerateDummyItems()

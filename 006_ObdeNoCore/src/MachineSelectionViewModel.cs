@@ -112,7 +112,7 @@ namespace ObdeNo.Core
         /// Like the other commands, this is created anew on each read, so each MachineViewItem gets
         /// its own command instance.
         /// </summary>
-        public IMvxCommand CloseCommand => new MvxCommand(() => close());
+        public IMvxCommand CloseCommand => new MvxCommand(() => CloseView());
 
         /// <summary>
         /// The order matters. The selection is stored and announced, then other rows are cleared.
@@ -124,7 +124,7 @@ namespace ObdeNo.Core
             UpdateSelectedMachine(selectedMachineViewItem);
             DeselectAllOtherMachines(selectedMachineViewItem);
             PrepareDataForNewlySelectedMachine(selectedMachineViewItem);
-            close();
+            CloseView();
             await Task.CompletedTask;
         });
 
@@ -146,7 +146,7 @@ namespace ObdeNo.Core
         /// On Android the picker is left by showing RootViewModel; on other platforms this view is
         /// closed.
         /// </summary>
-        private void close()
+        private void CloseView()
         {
             INMDeviceInfoService deviceInfoService = Mvx.Resolve<INMDeviceInfoService>();
             if (deviceInfoService.Platform == NMPlatform.Android)
@@ -306,7 +306,7 @@ namespace ObdeNo.Core
 
         /// <summary>
         /// Every change updates the stored flag. A loss of connection closes this view directly
-        /// through the base Close, without the Android-specific path in close().
+        /// through the base Close, without the Android-specific path in CloseView().
         /// </summary>
         private async void OnConnectionChangeListener(object sender, bool reachable)
         {

@@ -162,7 +162,7 @@ namespace ObdeNo.Core
 
         public IMvxCommand CloseCommand
         {
-            get { return new MvxCommand(() => { close(); }); }
+            get { return new MvxCommand(() => { CloseView(); }); }
         }
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace ObdeNo.Core
         /// platforms it closes. The device info service is resolved from the IoC container at call
         /// time rather than injected.
         /// </summary>
-        private void close()
+        private void CloseView()
         {
             var deviceInfoService = Mvx.Resolve<INMDeviceInfoService>();
             if (deviceInfoService.Platform == NMPlatform.Android)
@@ -202,8 +202,6 @@ namespace ObdeNo.Core
                     }
 
                     await _userScenarioHelperService.ShowSymbolScanner();
-
-                    await System.Threading.Tasks.Task.CompletedTask;
                 });
             }
         }

@@ -198,8 +198,6 @@ namespace ObdeNo.Core
             {
                 await Task.Delay(2500);
             }
-
-            await System.Threading.Tasks.Task.CompletedTask;
         }
     }
 }
