@@ -4,7 +4,3 @@ namespace ObdeNo.Core
     {
     }
 }
-
-namespace ObdeNo.Core.Classes.ViewItems
-{
-}

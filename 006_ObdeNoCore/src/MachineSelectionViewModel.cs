@@ -19,7 +19,6 @@ using QuasaDex.Misc.Core.Alerts;
 using QuasaDex.Misc.Core.Device;
 using QuasaDex.Network.Core.Reachability;
 using QuasaDex.Resources.Core;
-using ObdeNo.Core.Classes.ViewItems;
 
 namespace ObdeNo.Core
 {
