@@ -15,8 +15,7 @@ namespace ObdeNo.Core
 		{
 			if (symbol.ShortText != null && symbol.ShortText.Count > 0)
 			{
-				var dictionary = symbol.ShortText;
-				return dictionary?.Values.FirstOrDefault();
+				return symbol.ShortText.Values.FirstOrDefault();
 			}
 
 			if (symbol.EncodedImage != null && !string.IsNullOrEmpty(symbol.EncodedImage.Filename))

@@ -290,7 +290,7 @@ namespace ObdeNo.Core
                 else
                 {
                     // This call is kept for backward compatibility checks.
-                    symbolsFilename = $"symbols.json";
+                    symbolsFilename = MachineExtensionMethods.DefaultSymbolsFilename;
                 }
             }
 
@@ -322,7 +322,7 @@ namespace ObdeNo.Core
                 else
                 {
                     // This call is kept for backward compatibility checks.
-                    symbolsFilename = $"symbols.json";
+                    symbolsFilename = ProductGroupExtensionMethods.DefaultSymbolsFilename;
                 }
             }
 
