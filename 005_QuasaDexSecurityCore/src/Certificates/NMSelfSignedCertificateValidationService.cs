@@ -307,12 +307,12 @@ namespace QuasaDex.Security.Core.Certificates
             var trustedHostName = ShouldAcceptCertificateBasedOnDeviceTrustStoreForSender(sender);
             var trustedInPlace = (sslPolicyErrors == SslPolicyErrors.None);
 
-            var ret =
+            var isAccepted =
                 (trustedHostName && trustedInPlace) ||
                 (ShouldAcceptCertificateForHostname(GetHostFromSender(sender), certificate) &&
                     CanValidateCertificate(certificate, chain));
 
-            if (ret)
+            if (isAccepted)
             {
                 var host = GetHostFromSender(sender);
                 if (host != null)
@@ -324,7 +324,7 @@ namespace QuasaDex.Security.Core.Certificates
                 }
             }
 
-            return ret;
+            return isAccepted;
         }
 
         #endregion
